@@ -1,0 +1,68 @@
+using System;
+using System.Reflection;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.Helper
+{
+    public static class Extensions
+    {
+        /// <summary>
+        /// Gets the description of an enum.
+        /// </summary>
+        /// <param name="_enum">Enum.</param>
+        /// <returns>Description.</returns>
+        public static string GetDescription(this Enum _enum)
+        {
+            FieldInfo field = _enum.GetType().GetField(_enum.ToString());
+            DescriptionAttribute[] attributes = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
+
+            if (attributes.Length > 0)
+            {
+                return attributes[0].Description;
+            }
+            else
+            {
+                XmlEnumAttribute[] xmlEnums = (XmlEnumAttribute[])field.GetCustomAttributes(typeof(XmlEnumAttribute), false);
+
+                if (xmlEnums.Length > 0)
+                {
+                    return xmlEnums[0].Name;
+                }
+
+                return _enum.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Determine whether a type is inherited by another.
+        /// </summary>
+        /// <param name="_type">Instance type.</param>
+        /// <param name="parent">Parent type.</param>
+        /// <returns>
+        /// True if _type has the parent type, false if not.
+        /// </returns>
+        public static bool IsInheritedFrom(this Type _type, Type parent)
+        {
+            while (parent != null)
+            {
+                if (parent == typeof(object))
+                {
+                    break;
+                }
+
+                Type tmp = parent.IsGenericType ? parent.GetGenericTypeDefinition() : parent;
+
+                // Found the type
+                if (_type == tmp)
+                {
+                    return true;
+                }
+
+                parent = parent.BaseType;
+            }
+
+            return false;
+        }
+    }
+}

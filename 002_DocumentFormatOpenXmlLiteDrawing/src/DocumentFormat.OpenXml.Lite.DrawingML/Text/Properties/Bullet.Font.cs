@@ -1,0 +1,41 @@
+using DocumentFormat.OpenXml.Lite.Helper;
+using DocumentFormat.OpenXml.Lite.Xml;
+using System;
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
+{
+    [XmlRoot("buFont", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+    public class BulletFont : XmlSerializable, ITextBulletSize
+    {
+        [XmlIgnore]
+        public string color;
+        #region Attributes
+        [XmlAttribute("typeface", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [Optional]
+        public string Typeface { get; set; }
+
+        [OptionalAttribute]
+        [XmlAttribute("panose", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string Panose
+        {
+            get => color;
+            set
+            {
+                if (value == null || (value.Length == 10 && !Helpers.ParseHexadecimalValue(value)))
+                    throw new ArgumentException($"String: {value}is not a valid hexadecimal string or length is not 10!");
+
+                color = value;
+            }
+        }
+
+        [OptionalAttribute]
+        [XmlAttribute("pitchFamily", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public byte? PitchFamily { get; set; }
+
+        [OptionalAttribute]
+        [XmlAttribute("charset", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public byte? Charset { get; set; }
+        #endregion
+    }
+}

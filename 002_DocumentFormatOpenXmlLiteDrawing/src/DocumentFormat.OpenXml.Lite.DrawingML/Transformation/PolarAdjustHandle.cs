@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Transformation
+{
+    [XmlRoot("ahPolar", Namespace = Namespaces.DrawingML.Main)]
+    public class PolarAdjustHandle : SimpleAdjustHandle, IAdjustHandle
+    {
+    }
+}

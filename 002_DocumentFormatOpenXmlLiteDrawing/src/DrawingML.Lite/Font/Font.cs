@@ -1,0 +1,40 @@
+using System;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Xml;
+using DocumentFormat.OpenXml.Lite.Helper;
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Font
+{
+    public class Font : XmlSerializable
+    {
+        [XmlAttribute("typeface", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [Optional]
+        public string Typeface { get; set; }
+
+        [XmlIgnore]
+        private string color;
+        [XmlAttribute("panose", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [Optional]
+        public string Panose
+        {
+            get
+            {
+                return color;
+            }
+            set
+            {
+                if (value != null && ((value.Length != 10) || (!Helpers.ParseHexadecimalValue(value))))
+                {
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 10!");
+                }
+                color = value;
+            }
+        }
+        [XmlAttribute("pitchFamily", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [Optional]
+        public byte? PitchFamily { get; set; }
+        [XmlAttribute("charset", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [Optional]
+        public byte? Charset { get; set; }
+    }
+}

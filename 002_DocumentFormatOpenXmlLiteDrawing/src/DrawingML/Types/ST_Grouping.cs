@@ -1,0 +1,13 @@
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Types {
+    public enum ST_Grouping {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("percentStacked")]
+        PercentStacked,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("standard")]
+        Standard,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("stacked")]
+        Stacked,
+    }
+}

@@ -1,0 +1,35 @@
+using DocumentFormat.OpenXml.Lite.DrawingML.Transformation;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
+{
+	[XmlRoot(ElementName = "custGeom", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+	public class CustomGeometry : XmlSerializable, IGeometry
+	{
+		[Optional]
+		[XmlElement(ElementName = "avLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		public AdjustValueList AdjustValues { get; set; }
+
+		[XmlElement(ElementName = "gdLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		[Optional]
+		public AdjustValueList ShapeGuides { get; set; }
+
+		[Optional]
+		[XmlElement(ElementName = "ahLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		public AdjustHandle AdjustHandleList { get; set; }
+
+		[XmlElement(ElementName = "cnxLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		[Optional]
+		public AdjustHandle ShpaeConnectionSites { get; set; }
+
+		[Optional]
+		[XmlElement(ElementName = "rect", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		public Rectangle TextRectangle { get; set; }
+
+		[XmlElement(ElementName = "pathLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		[Optional]
+		public ShapePaths ShapePaths { get; set; }
+	}  // class
+}  // namespace

@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+#pragma warning disable CS1591
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
+{
+    [XmlRoot(ElementName = "quadBezTo", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+    public class DrawQuadraticBezierCurveTo : XmlSerializable, IPathElement
+    {
+        public DrawQuadraticBezierCurveTo()
+        {
+            Point = new Point[2];
+        }
+
+        [XmlElement(ElementName = "pt", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+        public Point[] Point { get; set; }
+    }
+
+    [XmlRoot(ElementName = "cubicBezTo", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+    public class DrawCubicBezierCurveTo : XmlSerializable, IPathElement
+    {
+        public DrawCubicBezierCurveTo()
+        {
+            Point = new Point[3];
+        }
+
+        [XmlElement(ElementName = "pt", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+        public Point[] Point { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite;
+using DocumentFormat.OpenXml.Lite.Xml;
+using DocumentFormat.OpenXml.Lite.Validation;
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.DrawingML.Shared;
+using DocumentFormat.OpenXml.Lite.DrawingML.Base;
+using DocumentFormat.OpenXml.Lite.DrawingML.Variables;
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
+{
+    /// <summary>Alpha Modulation Transform</summary>
+    [XmlRoot("alphaMod", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+    public class AlphaModulation : XmlSerializable, IColorModelElement
+    {
+        /// <summary>Alpha Modulation Value</summary>
+        [XmlAttribute("val", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public Int32 Value {get;set;}
+    }
+}

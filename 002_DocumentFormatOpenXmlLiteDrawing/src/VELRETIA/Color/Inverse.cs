@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite;
+using DocumentFormat.OpenXml.Lite.Xml;
+using DocumentFormat.OpenXml.Lite.Validation;
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.DrawingML.Shared;
+using DocumentFormat.OpenXml.Lite.DrawingML.Base;
+using DocumentFormat.OpenXml.Lite.DrawingML.Variables;
+
+namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
+{
+    /// <summary>Inverse Color Transform</summary>
+    [XmlRoot("inv", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+    public class Inverse : XmlSerializable, IColorModelElement
+    {
+    }
+}

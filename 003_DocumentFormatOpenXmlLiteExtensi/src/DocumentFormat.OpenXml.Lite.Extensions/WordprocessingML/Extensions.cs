@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using DocumentFormat.OpenXml.Lite.DrawingML.Style;
+using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base;
+using DocumentFormat.OpenXml.Lite.Core.Office;
+using DocumentFormat.OpenXml.Lite.Core.Relationship;
+using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Base;
+using System.IO;
+using DocumentFormat.OpenXml.Lite.Core.Interfaces;
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Body;
+using DocumentFormat.OpenXml.Lite.Core.ContentType;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML
+{
+    public static class Extensions
+    {
+        public static Theme CreateTheme(this Document doc)
+        {
+            Theme theme = new Theme();
+            Core.DocumentFS.Directory dir = Core.DocumentFS.DocumentFS.GetSandbox(doc.Id);
+            Core.DocumentFS.File f = dir.GetDirectory("word/theme").CreateFile("theme" + theme.ToString() + ".xml", theme);
+            Core.ContentType.ContentTypeManager cnt = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
+            cnt.CreateOverride(Core.ContentType.ContentType.Theme, f);
+            Core.Relationship.RelationshipManager rel = dir.GetFile("word/_rels/document.xml.rels").Object as Core.Relationship.RelationshipManager;
+            rel.CreateRelationship(RelationshipURI.Theme, f, dir.GetDirectory("word"));
+            return theme;
+        }
+    }
+
+    public static class Spreadsheet
+    {
+        public static string AddWorkbookFor(this Document doc, ISerializable obj, Workbook wb, string filename)
+        {
+            Embedding e;
+            using (MemoryStream memoryStream = new MemoryStream())
+            {
+                wb.Save(memoryStream);
+                e = new Embedding(memoryStream.ToArray(), filename);
+            }
+
+            var extensionDefinition = new Default()
+            {
+                Extension = "xlsx",
+                ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"
+            };
+            return DocumentManager.Instance.FindDocument(doc.Id).AddEmbeddingFor(obj, e, RelationshipURI.Workbook, extensionDefinition);
+        }
+
+        public static Workbook GetEmbeddedWorkbookFor(this Document doc, ISerializable obj, string relId)
+        {
+            var emb = DocumentManager.Instance.FindDocument(doc.Id).FindElementFor<Embedding>(obj, relId);
+            using (MemoryStream memoryStream = new MemoryStream(emb.Data))
+            {
+                return DocumentManager.Instance.OpenExcelDocument(memoryStream);
+            }
+        }
+    }
+}

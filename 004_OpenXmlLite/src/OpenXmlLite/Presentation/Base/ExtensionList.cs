@@ -1,0 +1,23 @@
+using DocumentFormat.OpenXml.Lite.Xml;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties;
+using DocumentFormat.OpenXml.Lite.DrawingML.Style;
+using DocumentFormat.OpenXml.Lite.Core;
+
+#pragma warning disable 1591
+
+namespace DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base
+{
+    [XmlRoot("extLst", Namespace = "http://schemas.openxmlformats.org/presentationml/2006/main")]
+    public class ExtensionList : XmlSerializable
+    {
+        [XmlElement("ext", Namespace = "http://schemas.openxmlformats.org/presentationml/2006/main")]
+        [Optional]
+        public XmlList<Extension> Extensions { get; set; }
+        public ExtensionList()
+        {
+            Extensions = new XmlList<Extension>();
+        }
+    }
+}

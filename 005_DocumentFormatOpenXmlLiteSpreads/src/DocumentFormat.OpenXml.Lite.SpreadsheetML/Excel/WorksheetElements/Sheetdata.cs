@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
+{
+    [XmlRoot("sheetData", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+    public class Sheetdata : XmlSerializable
+    {
+        private XmlList<Row> rows;
+        [XmlElement("row", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+		public XmlList<Row> Rows
+	    {
+	        get { return rows; }
+            set { rows = value; }
+	    }
+
+        [XmlIgnore]
+        public bool RowsSpecific { get { return Rows.Count > 0; } }
+
+        public Sheetdata()
+        {
+            Rows = new XmlList<Row>();
+        }
+        public Row AddRow()
+        {
+            Row rowTemp = new Row();
+            Rows.Add(rowTemp);
+            return rowTemp;
+        }
+        public Row CreateRow(uint index)
+        {
+            Row rowTemp = new Row();
+            rowTemp.Index = index;
+            Rows.Add(rowTemp);
+            Rows.Sort(delegate(Row r1, Row r2)
+            {
+                uint r1Index = r1.Index == null ? (uint)Rows.IndexOf(r1) : r1.Index.Value;
+                uint r2Index = r2.Index == null ? (uint)Rows.IndexOf(r2) : r2.Index.Value;
+                if (r1Index < r2Index) return -1;
+                else if (r1Index == r2Index)
+                    return 0;
+                else
+                    return 1;
+            });
+            return rowTemp;
+        }
+        public Cell CreateCell(uint rowIndex, uint columnIndex)
+        {
+            Row rowTemp = Rows.FirstOrDefault(r => r.Index == rowIndex);
+            if (rowTemp == null)
+            {
+                rowTemp = CreateRow(rowIndex);
+            }
+            return rowTemp.CreateCell(columnIndex);
+        }
+
+        [XmlIgnore]
+        public Row this[int i]
+        {
+            get
+            {
+                Row rowTemp = Rows.FirstOrDefault(r => r.Index == (uint)i);
+                if (rowTemp != null)
+                    return rowTemp;
+                else if (Rows.Count > i)
+                    return Rows[i];
+                else throw new IndexOutOfRangeException();
+            }
+            set
+            {
+                Row rowTemp = Rows.FirstOrDefault(r => r.Index == (uint)i);
+                if (rowTemp != null)
+                {
+                    rowTemp.Copy(value);
+                }
+                else if (Rows.Count > i)
+                {
+                    Rows[i].Copy(value);
+                }
+                else
+                {
+                    throw new IndexOutOfRangeException();
+                }
+            }
+        }
+    }
+}

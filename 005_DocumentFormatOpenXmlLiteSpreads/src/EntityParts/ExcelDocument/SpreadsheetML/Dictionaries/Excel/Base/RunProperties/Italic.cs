@@ -1,0 +1,24 @@
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using DocumentFormat.OpenXml.Lite.Xml;
+using System;
+using System.Xml.Serialization;
+namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties
+{
+  [XmlRoot("i", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+  public class Italic : XmlSerializable, IRunProperty, IFontStyleElement, ICopyable
+  {
+    [XmlAttribute("val", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+    [OptionalAttribute]
+    public Nullable<Boolean> Value { get; set; }
+    public Italic()
+    {
+    }
+    public void Copy(object obj)
+    {
+      if (obj is Italic)
+      {
+        this.Value = (obj as Italic).Value;
+      }
+    }
+  }
+}

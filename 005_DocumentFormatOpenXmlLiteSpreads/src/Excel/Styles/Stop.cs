@@ -1,0 +1,39 @@
+using System.Xml.Schema;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
+{
+    [System.Xml.Serialization.XmlRoot("stop", Namespace = SerializableObject.SPREADSHEET_NS)]
+    public class Stop
+        : XmlSerializable
+    {
+        #region Private Members
+
+        private double position = 0;
+        private Color color = null;
+        #endregion
+
+        #region Constructor
+        public Stop()
+    : base()
+    {
+}
+        #endregion
+        #region Properties
+
+        [System.Xml.Serialization.XmlAttribute("position", Form = XmlSchemaForm.Qualified)]
+        public double Position
+        {
+            get { return position; }
+            set { position = value; }
+        }
+
+        [System.Xml.Serialization.XmlElement("color", Namespace = SerializableObject.SPREADSHEET_NS)]
+        public Color Color
+        {
+            get { return color; }
+            set { color = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,245 @@
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
+using DocumentFormat.OpenXml.Lite.Xml;
+using System;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
+{
+   [XmlRoot("c", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+   public class Cell : XmlSerializable, ICopyable
+   {
+      private string reference;
+      private string styleIndex;
+      private ST_CellType? cellType;
+      private uint? cellMetadataIndex;
+      private uint? valueMetadataIndex;
+      private bool? showPhonetic;
+      private SimpleText value;
+      private Formula formula;
+      private ExtensionList extList;
+      private InlineRichText inlineRichText;
+      [XmlIgnore]
+      private static char[] abc = new char[26]
+      {
+         'A',
+         'B',
+         'C',
+         'D',
+         'E',
+         'F',
+         'G',
+         'H',
+         'I',
+         'J',
+         'K',
+         'L',
+         'M',
+         'N',
+         'O',
+         'P',
+         'Q',
+         'R',
+         'S',
+         'T',
+         'U',
+         'V',
+         'W',
+         'X',
+         'Y',
+         'Z'
+      };
+      private Row parent;
+
+      [OptionalAttribute]
+      [XmlAttribute("r", Form = XmlSchemaForm.Qualified)]
+      public string Reference
+      {
+         get { return this.reference; }
+         set { this.reference = value; }
+      }
+
+      [XmlAttribute("s", Form = XmlSchemaForm.Qualified)]
+      [OptionalAttribute]
+      public string StyleIndex
+      {
+         get { return this.styleIndex; }
+         set { this.styleIndex = value; }
+      }
+
+      [OptionalAttribute]
+      [XmlAttribute("t", Form = XmlSchemaForm.Qualified)]
+      public ST_CellType? CellType
+      {
+         get { return this.cellType; }
+         set { this.cellType = value; }
+      }
+
+      [XmlAttribute("cm", Form = XmlSchemaForm.Qualified)]
+      [OptionalAttribute]
+      public uint? CellMetadataIndex
+      {
+         get { return this.cellMetadataIndex; }
+         set { this.cellMetadataIndex = value; }
+      }
+
+      [OptionalAttribute]
+      [XmlAttribute("vm", Form = XmlSchemaForm.Qualified)]
+      public uint? ValueMetadataIndex
+      {
+         get { return this.valueMetadataIndex; }
+         set { this.valueMetadataIndex = value; }
+      }
+
+      [XmlAttribute("ph", Form = XmlSchemaForm.Qualified)]
+      [OptionalAttribute]
+      public bool? ShowPhonetic
+      {
+         get { return this.showPhonetic; }
+         set { this.showPhonetic = value; }
+      }
+
+      [XmlElement("v", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+      [OptionalAttribute]
+      public SimpleText Value
+      {
+         get { return this.value; }
+         set { this.value = value; }
+      }
+
+      [OptionalAttribute]
+      [XmlElement("f", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+      public Formula Formula
+      {
+         get { return this.formula; }
+         set { this.formula = value; }
+      }
+
+      [OptionalAttribute]
+      [XmlElement("extLst", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+      public ExtensionList ExtList
+      {
+         get { return this.extList; }
+         set { this.extList = value; }
+      }
+
+      [XmlElement("is", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+      [OptionalAttribute]
+      public InlineRichText InlineRichText
+      {
+         get { return this.inlineRichText; }
+         set { this.inlineRichText = value; }
+      }
+
+      [XmlIgnore]
+      public int Index
+      {
+         get
+         {
+            int num = 0;
+            if (this.Reference != null)
+            {
+               char[] charArray = this.Reference.Replace(this.Parent.Index.ToString(), string.Empty).ToCharArray();
+               for (int index = 0; index < charArray.Length; ++index)
+               {
+                  num += (int)Math.Pow(26.0, (double)(charArray.Length - index - 1)) * (Array.IndexOf<char>(Cell.abc, charArray[index]) + 1);
+               }
+               if (num > 0)
+               {
+                  num -= 1;
+               }
+            }
+            return num;
+         }
+         set
+         {
+            int num1 = value - 1;
+            string str = string.Empty;
+            while (true)
+            {
+               int index = num1 % 26;
+               str = Cell.abc[index].ToString() + str;
+               int num2 = (num1 - index) / 26;
+               if (num2 >= 1)
+               {
+                  num1 = num2;
+               }
+               else
+               {
+                  break;
+               }
+            }
+            this.Reference = str + this.Parent.Index.ToString();
+         }
+      }
+
+      [XmlIgnore]
+      internal Row Parent
+      {
+         get { return this.parent; }
+         set { this.parent = value; }
+      }
+
+      public Cell()
+      {
+      }
+
+      public Formula AddFormula(string text)
+      {
+         this.Formula = new Formula()
+         {
+            Value = text
+         };
+         return this.Formula;
+      }
+
+      public SimpleText AddSimpleText(string text)
+      {
+         this.Value = new SimpleText()
+         {
+            Value = text
+         };
+         return this.Value;
+      }
+
+      public static string Resolve(int value)
+      {
+         int num1 = value - 1;
+         string str = string.Empty;
+         while (true)
+         {
+            int index = num1 % 26;
+            str = Cell.abc[index].ToString() + str;
+            int num2 = (num1 - index) / 26;
+            if (num2 >= 1)
+            {
+               num1 = num2;
+            }
+            else
+            {
+               break;
+            }
+         }
+         return str;
+      }
+
+      public void Copy(object obj)
+      {
+         if (!(obj is Cell))
+            return;
+
+         this.Value = (obj as Cell).Value;
+         this.ExtList = (obj as Cell).ExtList;
+         this.Formula = (obj as Cell).Formula;
+         this.CellType = (obj as Cell).CellType;
+         this.Reference = (obj as Cell).Reference;
+         this.StyleIndex = (obj as Cell).StyleIndex;
+         this.ShowPhonetic = (obj as Cell).ShowPhonetic;
+         this.InlineRichText = (obj as Cell).InlineRichText;
+         this.CellMetadataIndex = (obj as Cell).CellMetadataIndex;
+         this.ValueMetadataIndex = (obj as Cell).ValueMetadataIndex;
+      }
+   }
+}

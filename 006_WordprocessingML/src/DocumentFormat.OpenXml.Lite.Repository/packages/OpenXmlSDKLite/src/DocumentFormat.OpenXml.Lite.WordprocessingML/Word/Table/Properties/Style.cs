@@ -1,0 +1,29 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Types;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
+{
+    [XmlRoot("tblStyle", Namespace = XmlNamespaces.WordProcessingML)]
+    public class Style : XmlSerializable , ITablePropElement, ICopyable
+    {
+        [XmlAttribute("val",
+            Namespace = XmlNamespaces.WordProcessingML,
+            Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public String Value { get; set; }
+        public Style()
+        {
+        }
+
+        public void Copy(object obj)
+        {
+            if(obj is Style)
+            {
+                this.Value = (obj as Style).Value;
+            }
+        }
+    }
+}

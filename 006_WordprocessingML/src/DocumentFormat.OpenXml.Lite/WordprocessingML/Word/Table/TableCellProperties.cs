@@ -1,0 +1,58 @@
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.Xml;
+using OptionalAttribute = DocumentFormat.OpenXml.Lite.Xml.OptionalAttribute;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Helper;
+using DocumentFormat.OpenXml.Lite.Core;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
+{
+    /// <summary>
+    /// Table cell properties
+    /// </summary>
+    [XmlRoot("tcPr", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    public class TableCellProperties : XmlSerializable
+    {
+        public TableCellProperties()
+        {
+            Properties = new XmlList<ITableCellPropElement>();
+            Properties.Changing += Properties_Changing;
+        }
+
+        /// <summary>
+        /// List of table property elements
+        /// 
+        /// !!One property object shoud be added only once!!
+        /// Use provided AddProperty method in Table or TableProperty
+        /// </summary>
+        [XmlElement("", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+        [Optional]
+        public XmlList<ITableCellPropElement> Properties { get; set; }
+
+        /// <summary>
+        /// Event to check that only one object per type shoud be added.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="args"></param>
+        private void Properties_Changing(object sender, ListEventArgs<ITableCellPropElement> args)
+        {
+            if (args.Type == Shared.ListEventType.Clear) return;
+
+            foreach (var obj in args.Objects)
+            {
+                if (obj.GetType().IsInheritedFrom(typeof(ITableCellPropElement)))
+                {
+                    var old = Properties.FirstOrDefault(e => e.GetType() == obj.GetType());
+                    
+                    if(old != null)
+                    {
+                        throw new OpenXmlException("Element with the same type (" + old.GetType().ToString() + ") already added to list: " + Properties.ToString());
+                    }
+                }
+            }
+        }
+    }
+}

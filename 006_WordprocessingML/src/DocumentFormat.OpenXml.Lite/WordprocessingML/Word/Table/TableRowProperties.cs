@@ -1,0 +1,58 @@
+using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.Xml;
+using OptionalAttribute = DocumentFormat.OpenXml.Lite.Xml.OptionalAttribute;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Helper;
+using DocumentFormat.OpenXml.Lite.Core;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
+{
+    /// <summary>
+    /// Table row properties
+    /// </summary>
+    [XmlRoot("trPr", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    public class TableRowProperties
+    {
+        /// <summary>
+        /// List of table property elements
+        /// 
+        /// !!One property object shoud be added only once!!
+        /// Use provided AddProperty method in Table or TableProperty
+        /// </summary>
+        [XmlElement("", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+        [Optional]
+        public XmlList<ITableRowPropElement> Properties { get; set; }
+
+        public TableRowProperties()
+        {
+            Properties = new XmlList<ITableRowPropElement>();
+            Properties.Changing += Properties_Changing;
+        }
+
+        /// <summary>
+        /// Event to check that only one object per type shoud be added.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="args"></param>
+        private void Properties_Changing(object sender, ListEventArgs<ITableRowPropElement> args)
+        {
+            if (args.Type == Shared.ListEventType.Clear) return;
+
+            foreach (var obj in args.Objects)
+            {
+                if (obj.GetType().IsInheritedFrom(typeof(ITableRowPropElement)))
+                {
+                    var old = Properties.FirstOrDefault(e => e.GetType() == obj.GetType());
+
+                    if (old != null)
+                    {
+                        throw new OpenXmlException("Element with the same type (" + old.GetType().ToString() + ") already added to list: " + Properties.ToString());
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+using DocumentFormat.OpenXml.Lite.Core.Interfaces;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Texts
+{
+    /// <summary>
+    /// This element represents a run of text which has been deleted from the contents of the run
+    /// </summary>
+    [XmlRoot("delText", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    public class DeletedText : XmlSerializable, IRunElement
+    {
+        /// <summary>
+        /// Gets or sets the value of the xml:space attribute
+        /// </summary>
+        [XmlAttribute("space", Namespace = "http://www.w3.org/XML/1998/namespace")]
+        public string Space { get; set; }
+
+        /// <summary>
+        /// Gets or sets the value contained within the <w:delText> element. 
+        /// </summary>
+        [XmlText]
+        public string Value { get; set; }
+
+        public DeletedText()
+        {
+            
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the DeletedText class.
+        /// </summary>
+        /// <param name="value">String value</param>
+        public DeletedText(string value)
+        {
+            Value = value;
+        }
+    }
+}

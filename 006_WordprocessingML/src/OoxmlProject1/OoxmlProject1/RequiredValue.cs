@@ -1,0 +1,21 @@
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Shared
+{
+    public class RequiredValue<T> : XmlSerializable
+    {
+        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Schemas.W)]
+        public T Value { get; set; }
+
+        public RequiredValue()
+        {
+        }
+
+        public RequiredValue(T val)
+        {
+            Value = val;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
+{
+    [XmlRoot("dayLong", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    public class LongDayFormat : IRunSingleElement, IRunElement, ICopyable
+    {
+        #region Methods
+
+        public void Copy(object obj)
+        {
+        }
+        #endregion
+    }
+}

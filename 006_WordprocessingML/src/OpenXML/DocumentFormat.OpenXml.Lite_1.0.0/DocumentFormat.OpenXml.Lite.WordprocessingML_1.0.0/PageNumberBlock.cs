@@ -1,0 +1,16 @@
+using DocumentFormat.OpenXml.Lite.Interfaces;
+using System.Xml.Serialization;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
+{
+    [XmlRoot("pgNum", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    public class PageNumberBlock : IRunSingleElement, IRunElement, ICopyable
+    {
+        #region Methods
+
+        public void Copy(object obj)
+        {
+        }
+        #endregion
+    }
+}

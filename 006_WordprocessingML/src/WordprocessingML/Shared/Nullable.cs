@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using DocumentFormat.OpenXml.Lite.Xml;
+
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Shared
+{
+    public class NullableValue<T> : XmlSerializable
+    {
+        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Schemas.W)]
+        [Optional]
+        public T Value { get; set; }
+
+        public NullableValue()
+        {
+        }
+
+        public NullableValue(T val)
+        {
+            Value = val;
+        }
+    }
+}
