@@ -79,7 +79,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                 }
                 else if (prop.PropertyType == typeof(bool) || prop.PropertyType.GetGenericArguments().Length > 0 && prop.PropertyType.GetGenericArguments()[0] == typeof(bool))
                 {
-                    prop.SetValue(this, attValue == "1", new object[] { });
+                    prop.SetValue(this, attValue == "1" || attValue == "true", new object[] { });
                 }
                 else if (prop.PropertyType == typeof(Guid) || prop.PropertyType.GetGenericArguments().Length > 0 && prop.PropertyType.GetGenericArguments()[0] == typeof(Guid))
                 {
@@ -442,7 +442,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                             }
                             else if (prop.PropertyType == typeof(bool))
                             {
-                                prop.SetValue(this, bool.Parse(r.Value), new object[] { });
+                                prop.SetValue(this, r.Value == "1" || r.Value.ToLowerInvariant() == "true", new object[] { });
                             }
                             else if (prop.PropertyType == typeof(byte))
                             {
@@ -458,7 +458,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                             }
                             else if (prop.PropertyType == typeof(double))
                             {
-                                prop.SetValue(this, double.Parse(r.Value), new object[] { });
+                                prop.SetValue(this, double.Parse(r.Value, CultureInfo.InvariantCulture), new object[] { });
                             }
                             else if (prop.PropertyType == typeof(long))
                             {
@@ -673,6 +673,10 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                         else if (prop.PropertyType == typeof(DateTime))
                         {
                             writer.WriteValue(((DateTime)val).ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"));
+                        }
+                        else if (val is bool)
+                        {
+                            writer.WriteValue(((bool)val) ? "true" : "false");
                         }
                         else
                         {

@@ -130,6 +130,9 @@ namespace DocumentFormat.OpenXml.Lite.Core.Relationship
       var supportedTags = from e in ((RelationshipURI[])Enum.GetValues(typeof(RelationshipURI))) select e.GetDescription();
 
       RelationshipTags.Where(t => !supportedTags.Contains(t.Type)).ToList().ForEach(t => RelationshipTags.Remove(t));
+
+      int number;
+      nextId = obj.RelationshipTags.Select(t => t.Id != null && t.Id.StartsWith("rId") && int.TryParse(t.Id.Substring(3), out number) ? number : 0).DefaultIfEmpty(0).Max() + 1;
     }
   }
 }

@@ -56,7 +56,7 @@ namespace DocumentFormat.OpenXml.Lite.Shared
           case ImageType.GIF:
             return "image/gif";
           case ImageType.JPG:
-            return "image/jpg";
+            return "image/jpeg";
           case ImageType.JPEG:
             return "image/jpeg";
           case ImageType.PNG:

@@ -127,6 +127,11 @@ namespace DocumentFormat.OpenXml.Lite.Core.ContentType
         /// <param name="image">Image.</param>
         public void CreateDefaultForImage(Image image)
         {
+            if (Defaults.Any(d => d.Extension == image.ContentType))
+            {
+                return;
+            }
+
             Defaults.Add(
                 new Default
                 {
@@ -159,7 +164,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.ContentType
 
             var supportedTags = Enum.GetValues(typeof(ContentType)).Cast<ContentType>().Select(e => e.GetDescription());
 
-            Defaults.Where(d => !supportedTags.Contains(d.ContentType)).ToList().ForEach(d => Defaults.Remove(d)); // Remove non-supported elements and attributes.
+            Defaults.Where(d => !supportedTags.Contains(d.ContentType) && !d.ContentType.StartsWith("image/")).ToList().ForEach(d => Defaults.Remove(d)); // Remove non-supported elements and attributes.
             Overrides.Where(o => !supportedTags.Contains(o.ContentType)).ToList().ForEach(o => Overrides.Remove(o)); // Remove non-supported elements and attributes.
         }
     }

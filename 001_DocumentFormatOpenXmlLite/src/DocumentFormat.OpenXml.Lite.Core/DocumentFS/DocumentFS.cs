@@ -133,6 +133,10 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
             string file;
             string directory;
 
+            if (path.Trim('/') == string.Empty)
+            {
+                return Root;
+            }
 
             if (!ParseFile(path, out file, out directory))
             {
@@ -173,19 +177,19 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
         /// <param name="directory">Output directory.</param>
         /// <param name="file">Output file.</param>
         /// <returns>True if it contains be parsed, false if not.</returns>
-        private static bool ParseFile(string path, out string directory, out string file)
+        private static bool ParseFile(string path, out string file, out string directory)
         {
             file = string.Empty;
-            directory = string.Empty;
+            directory = path.Trim('/');
 
-            string regex = @"/([a-zA-Z0-9/\-_]+)\.(([a-zA-Z0-9\-_\[\[]+)\.\w+)";
+            string regex = @"^/?(?:(.*)/)?([^/]*\.\w+)$";
             Regex r = new Regex(regex);
             
             Match m = r.Match(path);
             if (m.Success)
             {
-                file = m.Groups[1].Value;
-                directory = m.Groups[2].Value;
+                file = m.Groups[2].Value;
+                directory = m.Groups[1].Value;
 
                 return true;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 using System.Xml.Serialization;
@@ -44,25 +45,41 @@ namespace DocumentFormat.OpenXml.Lite.Helper
         /// </returns>
         public static bool IsInheritedFrom(this Type _type, Type parent)
         {
-            while (parent != null)
+            if (parent.IsInterface)
             {
-                if (parent == typeof(object))
+                return _type.GetInterfaces().Any(i => i == parent || (i.IsGenericType && i.GetGenericTypeDefinition() == parent));
+            }
+
+            while (_type != null)
+            {
+                if (_type == typeof(object))
                 {
                     break;
                 }
 
-                Type tmp = parent.IsGenericType ? parent.GetGenericTypeDefinition() : parent;
+                Type tmp = _type.IsGenericType ? _type.GetGenericTypeDefinition() : _type;
 
                 // Found the type
-                if (_type == tmp)
+                if (parent == tmp)
                 {
                     return true;
                 }
 
-                parent = parent.BaseType;
+                _type = _type.BaseType;
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Gets the enumeration value whose description is the given string.
+        /// </summary>
+        /// <param name="description">Description.</param>
+        /// <param name="t">Enum type.</param>
+        /// <returns>Enum, or null if no value has that description.</returns>
+        public static Enum GetEnumeration(this string description, Type t)
+        {
+            return Helpers.GetEnumeration(description, t);
         }
     }
 }

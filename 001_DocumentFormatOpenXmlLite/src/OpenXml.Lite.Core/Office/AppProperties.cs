@@ -117,7 +117,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office {
                 }
             }
         }
-        public void Deserialize(Stream content) {
+        public void Deserialize(System.IO.Stream content) {
             using (var reader = XmlReader.Create(content)) {
                 reader.ReadToDescendant("Properties", ExtendedProps);
                 ReadXml(reader);

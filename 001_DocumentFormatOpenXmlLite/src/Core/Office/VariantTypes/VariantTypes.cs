@@ -98,7 +98,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes {
     #endregion
 
   }
-  [XmlRoot("u1", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
+  [XmlRoot("ui1", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
   public class UnsignedInteger1 : SimpleElement<byte>, IArrayType, IVariantType, IVectorType {
     #region XML Constructors
 
@@ -107,7 +107,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes {
     #endregion
 
   }
-  [XmlRoot("u2", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
+  [XmlRoot("ui2", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
   public class UnsignedInteger2 : SimpleElement<ushort>, IArrayType, IVariantType, IVectorType {
     #region XML Constructors
 
@@ -116,7 +116,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes {
     #endregion
 
   }
-  [XmlRoot("u4", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
+  [XmlRoot("ui4", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
   public class UnsignedInteger4 : SimpleElement<uint>, IArrayType, IVariantType, IVectorType {
     #region XML Constructors
 
@@ -125,11 +125,20 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes {
     #endregion
 
   }
-  [XmlRoot("u8", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
+  [XmlRoot("ui8", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
   public class UnsignedInteger8 : SimpleElement<ulong>, IArrayType, IVariantType, IVectorType {
     #region XML Constructors
 
     public UnsignedInteger8() : base() { }
+    
+    #endregion
+
+  }
+  [XmlRoot("i4", Namespace="http://schemas.openxmlformats.org/officeDocument/2006/docPropsVTypes")]
+  public class Integer4 : SimpleElement<int>, IArrayType, IVariantType, IVectorType {
+    #region XML Constructors
+
+    public Integer4() : base() { }
     
     #endregion
 
@@ -186,13 +195,13 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes {
     /// <summary>
     /// Represents the lower array index.
     /// </summary>
-    [XmlAttribute("lBounds", Form=XmlSchemaForm.Qualified)]
+    [XmlAttribute("lBound", Form=XmlSchemaForm.Qualified)]
     public int LowerBounds { get { return lowerBounds; } set { lowerBounds = value; } }
     private int upperBounds;
     /// <summary>
     /// Represents the higher array index.
     /// </summary>
-    [XmlAttribute("uBounds", Form=XmlSchemaForm.Qualified)]
+    [XmlAttribute("uBound", Form=XmlSchemaForm.Qualified)]
     public int UpperBounds { get { return upperBounds; } set { upperBounds = value; } }
     private ST_ArrayBaseType baseType;
     [XmlAttribute("baseType", Form=XmlSchemaForm.Qualified)]
