@@ -18,7 +18,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
 
 		[XmlElement(ElementName = "style", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		[Optional]
-		public Style Style { get; set; }
+		public Color.Style Style { get; set; }
 
 		[Optional]
 		[XmlElement(ElementName = "extLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]

@@ -5,6 +5,8 @@ using DocumentFormat.OpenXml.Lite.Core.Office;
 using DocumentFormat.OpenXml.Lite.Core.Relationship;
 using DocumentFormat.OpenXml.Lite.DrawingML.Style;
 using DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base;
+using DocumentFormat.OpenXml.Lite.PresentationML.Presentation.PresentationElements;
+using DocumentFormat.OpenXml.Lite.Helper;
 using DocumentFormat.OpenXml.Lite.Shared;
 using System;
 using System.IO;
@@ -72,6 +74,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             }
             else if (file.StartsWith("ppt\\slideMasters\\slideMaster") || file.StartsWith("ppt/slideMasters/slideMaster"))
             {
+                this.masters++;
                 SlideMaster sm = new SlideMaster();
                 sm.Deserialize(content);
                 sandbox.CreateFile(file.Replace('\\', '/'), sm);
@@ -79,6 +82,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             }
             else if (file.StartsWith("ppt\\slideLayouts\\slideLayout") || file.StartsWith("ppt/slideLayouts/slideLayout"))
             {
+                this.layouts++;
                 SlideLayout sl = new SlideLayout();
                 sl.Deserialize(content);
                 sandbox.CreateFile(file.Replace('\\', '/'), sl);
@@ -86,6 +90,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             }
             else if (file.StartsWith("ppt\\slides\\slide") || file.StartsWith("ppt/slides/slide"))
             {
+                this.slides++;
                 Slide sld = new Slide();
                 sld.Deserialize(content);
                 sandbox.CreateFile(file.Replace('\\', '/'), sld);
@@ -93,16 +98,17 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             }
             else if (file.StartsWith("ppt\\theme\\theme") || file.StartsWith("ppt/theme/theme"))
             {
+                this.themes++;
                 Theme theme = new Theme();
                 theme.Deserialize(content);
                 sandbox.CreateFile(file.Replace('\\', '/'), theme);
                 return true;
             }
-            else if (file.StartsWith("word\\charts\\chart") || file.StartsWith("word/charts/chart"))
+            else if (file.StartsWith("ppt\\charts\\chart") || file.StartsWith("ppt/charts/chart"))
             {
                 this.charts++;
 
-                Type hType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                Type hType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (hType != null)
                 {
@@ -113,14 +119,14 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
                     return true;
                 }
             }
-            else if (file.StartsWith("word\\media\\") || file.StartsWith("word/media/"))
+            else if (file.StartsWith("ppt\\media\\") || file.StartsWith("ppt/media/"))
             {
                 ImageType type = ImageType.None;
 
                 switch (file.Split('.')[1])
                 {
                     case "bmp":
-                        type = ImageType.Bitmap;
+                        type = ImageType.BMP;
                         break;
                     case "gif":
                         type = ImageType.GIF;
@@ -187,6 +193,8 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             Directory ppt = dir.CreateDirectory("ppt");
 
             this.Presentation = new Presentation.Base.Presentation(this);
+            this.Presentation.SlideSize = new SlideSize() { Width = 9144000, Height = 6858000 };
+            this.Presentation.NoteSize = new NoteSize() { Width = 6858000, Height = 9144000 };
             
             Core.DocumentFS.File presentation = ppt.CreateFile("presentation.xml", this.Presentation);
 
@@ -194,7 +202,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             Core.DocumentFS.File file = doc_rels.CreateFile(".rels", rManager);
 
-            rManager.CreateRelationship(RelationshipURI.Document, presentation);
+            rManager.CreateRelationship(RelationshipURI.OfficeDocument, presentation);
 
             this.RelationshipManagers.Add(rManager);
 
@@ -203,7 +211,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             Core.DocumentFS.File content = dir.CreateFile("[Content_Types].xml", this.ContentTypeManager);
 
             this.ContentTypeManager.CreateDefault(ContentType.Xml, ExtensionType.Xml);
-            this.ContentTypeManager.CreateDefault(ContentType.Relationship, ExtensionType.Relationship);
+            this.ContentTypeManager.CreateDefault(ContentType.Rels, ExtensionType.Rels);
 
             this.ContentTypeManager.CreateOverride(ContentType.Presentation, presentation);
 
@@ -358,7 +366,10 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             RelationshipManager presentation_rels = sandBox.GetFile("ppt/_rels/presentation.xml.rels").Object as RelationshipManager;
 
-            int id = presentation_rels.CreateRelationship(RelationshipURI.Theme, file, sandBox.GetDirectory("ppt"));
+            if (!presentation_rels.RelationshipTags.Any(r => r.Type == RelationshipURI.Theme.GetDescription()))
+            {
+                presentation_rels.CreateRelationship(RelationshipURI.Theme, file, sandBox.GetDirectory("ppt"));
+            }
 
             Core.DocumentFS.File mLFile = sandBox.GetFilesRecursive().FirstOrDefault(f => f.Object == master);
 

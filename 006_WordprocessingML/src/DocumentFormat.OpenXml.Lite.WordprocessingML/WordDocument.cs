@@ -64,7 +64,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 return true;
             }
 
-            if (file == @"word\footer.xml" || file == "word/footer.xml")
+            if (file.StartsWith(@"word\footer") || file.StartsWith("word/footer"))
             {
                 Footer doc = new Footer();
                 doc.Deserialize(content);
@@ -73,7 +73,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 return true;
             }
 
-            if (file == @"word\header.xml" || file == "word/header.xml")
+            if (file.StartsWith(@"word\header") || file.StartsWith("word/header"))
             {
                 Header doc = new Header();
                 doc.Deserialize(content);
@@ -96,11 +96,12 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 var doc = new Shared.Embedding(null, file);
                 doc.Deserialize(content);
                 sandbox.CreateFile(file.Replace('\\', '/'), doc);
+                return true;
             }
             else if (file.StartsWith(@"word\charts\chart") || file.StartsWith("word/charts/chart"))
             {
                 charts++;
-                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var helperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (helperType != null)
                 {
@@ -111,7 +112,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             }
             else if (file.StartsWith(@"word\theme\theme") || file.StartsWith("word/theme/theme"))
             {
-                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var helperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (helperType != null)
                 {
@@ -122,36 +123,36 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             }
             else if (file.StartsWith(@"word\media\") || file.StartsWith("word/media/")) {
 
-                var type = Shared.ImageType.Not_Support;
+                var type = Shared.ImageType.None;
 
                 switch (file.Split(new char[] { '.' })[1])
                 {
                     case "bmp":
-                        type = Shared.ImageType.Bmp;
+                        type = Shared.ImageType.BMP;
                         break;
 
                     case "gif":
-                        type = Shared.ImageType.Gif;
+                        type = Shared.ImageType.GIF;
                         break;
 
                     case "jpeg":
-                        type = Shared.ImageType.Jpeg;
+                        type = Shared.ImageType.JPEG;
                         break;
 
                     case "jpg":
-                        type = Shared.ImageType.Jpg;
+                        type = Shared.ImageType.JPG;
                         break;
 
                     case "png":
-                        type = Shared.ImageType.Png;
+                        type = Shared.ImageType.PNG;
                         break;
 
                     case "tiff":
-                        type = Shared.ImageType.Tiff;
+                        type = Shared.ImageType.TIFF;
                         break;
                 }
 
-                if (type == Shared.ImageType.Not_Support) return false;
+                if (type == Shared.ImageType.None) return false;
 
                 images++;
                 var doc = new Shared.Image(null, type);
@@ -182,17 +183,17 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             var rel = new RelationshipManager();
             var relXML = relFolder.CreateFile(".rels", rel);
 
-            rel.CreateRelationship(RelationshipURI.Officedocument, docXML);
+            rel.CreateRelationship(RelationshipURI.OfficeDocument, docXML);
             this.RelationshipManagers.Add(rel);
 
             this.ContentTypeManager = new ContentTypeManager();
             var ctXML = sandbox.CreateFile("[Content_Types].xml", this.ContentTypeManager);
 
 
-            this.ContentTypeManager.CreateDefault(ContentType.rels, ExtensionType.rels);
-            this.ContentTypeManager.CreateDefault(ContentType.xml, ExtensionType.xml);
+            this.ContentTypeManager.CreateDefault(ContentType.Rels, ExtensionType.Rels);
+            this.ContentTypeManager.CreateDefault(ContentType.Xml, ExtensionType.Xml);
 
-            this.ContentTypeManager.CreateOverride(ContentType.document_main, docXML);
+            this.ContentTypeManager.CreateOverride(ContentType.OfficeWord, docXML);
         }
 
         public override string AddEmbeddingFor(ISerializable obj, Shared.Embedding em, RelationshipURI relUri, Core.ContentType.Default def)
@@ -240,9 +241,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var sandbox = DocumentFS.GetSandbox(this.Id);
 
+            if (sandbox.ExistsFile("word/styles.xml"))
+            {
+                return sandbox.GetFile("word/styles.xml").Object as Styles;
+            }
+
             var styleXML = sandbox.CreateFile("word/styles.xml", styles);
 
-            this.ContentTypeManager.CreateOverride(ContentType.styles_main, styleXML);
+            this.ContentTypeManager.CreateOverride(ContentType.WordStyle, styleXML);
 
             if (!sandbox.ExistsDirectory("word/_rels"))
             {
@@ -253,7 +259,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var rel = relFile.Object as RelationshipManager;
 
-            rel.CreateRelationship(RelationshipURI.styles, styleXML, sandbox.GetDirectory("word"));
+            rel.CreateRelationship(RelationshipURI.Style, styleXML, sandbox.GetDirectory("word"));
 
             return styles;
         }
@@ -265,9 +271,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var sandbox = DocumentFS.GetSandbox(this.Id);
 
-            var headerXML = sandbox.CreateFile("word/header.xml", header);
+            var headerXML = sandbox.CreateFile(NextFileName(sandbox, "word/header"), header);
 
-            this.ContentTypeManager.CreateOverride(ContentType.header_main, headerXML);
+            this.ContentTypeManager.CreateOverride(ContentType.WordHeader, headerXML);
 
             if (!sandbox.ExistsDirectory("word/_rels"))
             {
@@ -278,7 +284,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var rel = relFile.Object as RelationshipManager;
 
-            var id = rel.CreateRelationship(RelationshipURI.header, headerXML, sandbox.GetDirectory("word"));
+            var id = rel.CreateRelationship(RelationshipURI.WordHeader, headerXML, sandbox.GetDirectory("word"));
 
             header.RelationshipId = RelationshipManager.GetRelationshipId(id);
 
@@ -292,9 +298,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var sandbox = DocumentFS.GetSandbox(this.Id);
 
-            var footerXML = sandbox.CreateFile("word/footer.xml", footer);
+            var footerXML = sandbox.CreateFile(NextFileName(sandbox, "word/footer"), footer);
 
-            this.ContentTypeManager.CreateOverride(ContentType.footer_main, footerXML);
+            this.ContentTypeManager.CreateOverride(ContentType.WordFooter, footerXML);
 
             if (!sandbox.ExistsDirectory("word/_rels"))
             {
@@ -305,7 +311,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var rel = relFile.Object as RelationshipManager;
 
-            var id = rel.CreateRelationship(RelationshipURI.footer, footerXML, sandbox.GetDirectory("word"));
+            var id = rel.CreateRelationship(RelationshipURI.WordFooter, footerXML, sandbox.GetDirectory("word"));
 
             footer.RelationshipId = RelationshipManager.GetRelationshipId(id);
 
@@ -323,7 +329,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var chartXML = sandbox.CreateFile("word/charts/chart" + (charts = charts + 1) + ".xml", chart);
 
-            this.ContentTypeManager.CreateOverride(ContentType.chart_main, chartXML);
+            this.ContentTypeManager.CreateOverride(ContentType.Chart, chartXML);
 
             if (!sandbox.ExistsDirectory("word/_rels"))
             {
@@ -334,7 +340,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var rel = relFile.Object as RelationshipManager;
 
-            var id = rel.CreateRelationship(RelationshipURI.chart, chartXML, sandbox.GetDirectory("word"));
+            var id = rel.CreateRelationship(RelationshipURI.Chart, chartXML, sandbox.GetDirectory("word"));
 
             return RelationshipManager.GetRelationshipId(id);
         }
@@ -369,7 +375,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
             var rel = relFile.Object as RelationshipManager;
 
-            var id = rel.CreateRelationship(RelationshipURI.image, imageXML, sandbox.GetDirectory("word"));
+            var id = rel.CreateRelationship(RelationshipURI.Image, imageXML, sandbox.GetDirectory("word"));
 
             return RelationshipManager.GetRelationshipId(id);
         }
@@ -377,6 +383,13 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
         #endregion
 
         #region Private methods
+
+        private static string NextFileName(Core.DocumentFS.Directory sandbox, string prefix)
+        {
+            var i = 1;
+            while (sandbox.ExistsFile(prefix + i + ".xml")) i++;
+            return prefix + i + ".xml";
+        }
 
         private void CreateRelationsipFile(Core.DocumentFS.Directory dir, string fileName)
         {

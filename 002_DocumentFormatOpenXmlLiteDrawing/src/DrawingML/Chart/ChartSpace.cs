@@ -96,18 +96,18 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         public ExternalData ExternalData { get; set; }
 
         /// <summary>
-        /// Gets or sets the user shapes
-        /// </summary>
-        [XmlElement("userShapes", Namespace = Constants.DrawingMLChartNamespace)]
-        [OptionalAttribute]
-        public UserShapes UserShapes { get; set; }
-
-        /// <summary>
         /// Gets or sets the print settings
         /// </summary>
         [OptionalAttribute]
         [XmlElement("printSettings", Namespace = Constants.DrawingMLChartNamespace)]
         public PrintSettings PrintSettings { get; set; }
+
+        /// <summary>
+        /// Gets or sets the user shapes
+        /// </summary>
+        [XmlElement("userShapes", Namespace = Constants.DrawingMLChartNamespace)]
+        [OptionalAttribute]
+        public UserShapes UserShapes { get; set; }
 
         /// <summary>
         /// Gets or sets the extension list

@@ -12,7 +12,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         public static Workbook CreateSpreadsheet(this DocumentManager manager)
         {
             Guid guid = DocumentFS.DocumentFS.CreateSandbox();
-            SpreadsheetML.SpreadsheetDocument document = new SpreadsheetML.SpreadsheetDocument(guid, DocumentType.New);
+            SpreadsheetML.SpreadsheetDocument document = new SpreadsheetML.SpreadsheetDocument(guid, DocumentType.Excel);
             document.CreateDefault();
             manager.AddDocument(guid, document);
             return document.Workbook;
@@ -25,7 +25,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
             }
             else
             {
-                using (FileStream fs = File.Open(path, FileMode.Open))
+                using (FileStream fs = System.IO.File.Open(path, FileMode.Open))
                 {
                     workbook = OpenExcelDocument(manager, fs);
                     return workbook != null;
@@ -37,7 +37,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
             try
             {
                 Guid guid = DocumentFS.DocumentFS.CreateSandbox();
-                DocumentBase document = new SpreadsheetML.SpreadsheetDocument(guid);
+                DocumentBase document = new SpreadsheetML.SpreadsheetDocument(guid, DocumentType.Excel);
                 document.CreateDefault();
                 manager.AddDocument(guid, document);
                 if (manager.OpenDocument(stream, document))

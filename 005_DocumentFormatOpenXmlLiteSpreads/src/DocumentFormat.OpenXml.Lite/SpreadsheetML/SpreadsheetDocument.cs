@@ -1,7 +1,5 @@
-using DocumentFormat.OpenXml.Lite.ComunityImplementation;
 using DocumentFormat.OpenXml.Lite.Core.ContentType;
 using DocumentFormat.OpenXml.Lite.Core.DocumentFS;
-using DocumentFormat.OpenXml.Lite.Core.Extensions;
 using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Core.Office;
 using DocumentFormat.OpenXml.Lite.Core.Relationship;
@@ -114,7 +112,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             else if (file.StartsWith(@"xl\charts\chart") || file.StartsWith("xl/charts/chart"))
             {
                 charts++;
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var DMLHelperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
                 if (DMLHelperType != null)
                 {
                     var DMLHelper = DMLHelperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
@@ -124,7 +122,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             }
             else if (file.StartsWith(@"xl\theme\theme") || file.StartsWith("xl/theme/theme"))
             {
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var DMLHelperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
                 if (DMLHelperType != null)
                 {
                     var DMLHelper = DMLHelperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);
@@ -134,7 +132,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             }
             else if (file.StartsWith(@"xl\media\") || file.StartsWith("xl/media/"))
             {
-                ImageType imageType = ImageType.UnknownImage;
+                ImageType imageType = ImageType.None;
                 string[] nameSplitted = file.Split('.');
                 switch (nameSplitted[1])
                 {
@@ -158,7 +156,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
                         break;
                 }
 
-                if (imageType == ImageType.UnknownImage)
+                if (imageType == ImageType.None)
                 {
                     return false;
                 }
@@ -227,17 +225,17 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
 
             RelationshipManager relWorkbook = new RelationshipManager();
             Core.DocumentFS.File rw = rels.CreateFile(".rels", relWorkbook);
-            relWorkbook.CreateRelationship(RelationshipURI.Workbook, workbook);
+            relWorkbook.CreateRelationship(RelationshipURI.OfficeDocument, workbook);
 
             this.RelationshipManagers.Add(relWorkbook);
 
             this.ContentTypeManager = new ContentTypeManager();
             Core.DocumentFS.File contentTypes = sandbox.CreateFile("[Content_Types].xml", ContentTypeManager);
 
-            ContentTypeManager.CreateDefault(Core.ContentType.ContentType.XML, ExtensionType.XML);
-            ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Relationship, ExtensionType.Relationship);
+            ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Xml, ExtensionType.Xml);
+            ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Rels, ExtensionType.Rels);
 
-            ContentTypeManager.CreateOverride(Core.ContentType.ContentType.Workbook, workbook);
+            ContentTypeManager.CreateOverride(Core.ContentType.ContentType.Spreadsheet, workbook);
         }
 
         public Worksheet CreateWorksheet(string name, ST_SheetState? sheetState)
@@ -280,7 +278,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
 
             Core.DocumentFS.File sstFile = sandbox.CreateFile("xl/sharedStrings.xml", sst);
 
-            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.SharedStringTable, sstFile);
+            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.SharedStrings, sstFile);
 
             if (!sandbox.ExistsDirectory("xl/_rels"))
             {
@@ -288,7 +286,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             }
             Core.DocumentFS.File file = sandbox.GetFile("xl/_rels/workbook.xml.rels");
             RelationshipManager relManager = file.Object as RelationshipManager;
-            relManager.CreateRelationship(RelationshipURI.SharedStringTable, sstFile, sandbox.GetDirectory("xl"));
+            relManager.CreateRelationship(RelationshipURI.SharedStrings, sstFile, sandbox.GetDirectory("xl"));
 
             return sst;
         }
@@ -299,10 +297,9 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             table.DocumentId = this.Id;
 
             Directory sandbox = DocumentFS.GetSandbox(this.Id);
-            Core.DocumentFS.File tableFile = sandbox.CreateDirectory("xl/tables")
-                .CreateFile($"table{++tables}.xml", table);
+            Core.DocumentFS.File tableFile = sandbox.CreateFile($"xl/tables/table{++tables}.xml", table);
 
-            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.Table, tableFile);
+            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.SmlTable, tableFile);
 
             Directory dir = sandbox.GetDirectory("xl/worksheets");
             Core.DocumentFS.File sheetFile = dir.GetFiles()
@@ -320,10 +317,11 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             Core.DocumentFS.File file = dir.GetFile("_rels/" + sheetFile.Name + ".rels");
 
             RelationshipManager relManager = file.Object as RelationshipManager;
-            int relId = relManager.CreateRelationship(RelationshipURI.Table, tableFile, dir);
+            int relId = relManager.CreateRelationship(RelationshipURI.SmlTable, tableFile, dir);
 
             table.Id = (uint)tables; // Set to num of table for more sheets whith tables
             table.Name = "table" + tables;
+            table.DisplayName = "Table" + tables;
             table.RelationshipId = RelationshipManager.GetRelationshipId(relId);
 
             sheet.AddTable(table.RelationshipId);
@@ -335,19 +333,20 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
         {
             StyleSheet styleSheet = new StyleSheet();
             styleSheet.DocumentId = this.Id;
+            styleSheet.AddDefaults();
 
             Directory sandbox = DocumentFS.GetSandbox(this.Id);
 
-            Core.DocumentFS.File styleFile = sandbox.CreateFile("xl/style.xml", styleSheet);
+            Core.DocumentFS.File styleFile = sandbox.CreateFile("xl/styles.xml", styleSheet);
 
-            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.Styles, styleFile);
+            this.ContentTypeManager.CreateOverride(Core.ContentType.ContentType.SmlStyle, styleFile);
             if (!sandbox.ExistsDirectory("xl/_rels"))
             {
                 CreateRelationsipFile(sandbox.GetDirectory("xl"), "workbook.xml.rels");
             }
             Core.DocumentFS.File file = sandbox.GetFile("xl/_rels/workbook.xml.rels");
             RelationshipManager relManager = file.Object as RelationshipManager;
-            relManager.CreateRelationship(RelationshipURI.Styles, styleFile, sandbox.GetDirectory("xl"));
+            relManager.CreateRelationship(RelationshipURI.Style, styleFile, sandbox.GetDirectory("xl"));
 
             return styleSheet;
         }
@@ -366,7 +365,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
 
             Core.DocumentFS.File drawingFile = sandbox.CreateFile($"xl/drawings/drawing{++drawings}.xml", drawing);
 
-            ContentTypeManager.CreateOverride(Core.ContentType.ContentType.Drawing, drawingFile);
+            ContentTypeManager.CreateOverride(Core.ContentType.ContentType.OfficeDrawing, drawingFile);
 
             Directory dir = sandbox.GetDirectory("xl/worksheets");
             Core.DocumentFS.File sheetFile = dir.GetFiles()
@@ -386,7 +385,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
 
             Core.DocumentFS.File file = sandbox.GetFile("xl/worksheets/_rels/" + name);
             RelationshipManager relManager = file.Object as RelationshipManager;
-            int relId = relManager.CreateRelationship(RelationshipURI.Drawing, drawingFile, sandbox.GetDirectory("xl/worksheets"));
+            int relId = relManager.CreateRelationship(RelationshipURI.OfficeDrawing, drawingFile, sandbox.GetDirectory("xl/worksheets"));
 
             drawing.RelationshipId = RelationshipManager.GetRelationshipId(relId);
 

@@ -1,6 +1,7 @@
 using System.Xml.Schema;
 using DocumentFormat.OpenXml.Lite.Xml;
 using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
+using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {

@@ -1,5 +1,6 @@
 using System.Xml.Schema;
 using DocumentFormat.OpenXml.Lite.Xml;
+using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {

@@ -7,8 +7,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Shared;
-using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Common;
-using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.NameMappings;
 using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
 using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements;
 using DocumentFormat.OpenXml.Lite.Xml;

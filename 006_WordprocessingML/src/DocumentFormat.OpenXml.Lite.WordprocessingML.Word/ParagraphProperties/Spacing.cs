@@ -21,9 +21,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
 
         private int? after;
 
-        private ST_OnOff? afterLines;
+        private int? afterLines;
 
-        private uint? afterAutospacing;
+        private ST_OnOff? afterAutospacing;
 
         private int? line;
 
@@ -97,7 +97,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
         /// AfterLines value of the Spacing instance. Type: ST_OnOff. Can be null.
         /// </summary>
         [XmlAttribute("afterLines", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = XmlSchemaForm.Qualified), Optional]
-        public ST_OnOff? AfterLines
+        public int? AfterLines
         {
             get
             {
@@ -113,7 +113,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
         /// AfterAutospacing value of the Spacing instance. Type: uint. Can be null.
         /// </summary>
         [XmlAttribute("afterAutospacing", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = XmlSchemaForm.Qualified), Optional]
-        public uint? AfterAutospacing
+        public ST_OnOff? AfterAutospacing
         {
             get
             {

@@ -5,7 +5,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
     /// <summary>
     /// Class resprestentig the ParagraphProperties.SupressOverlap class, http://schemas.openxmlformats.org/wordprocessingml/2006/main. (complexType/element Xml name: supressOverlap)
     /// </summary>
-    [XmlRoot("supressOverlap", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    [XmlRoot("suppressOverlap", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class SupressOverlap : SimpleProperty
     {
     }

@@ -5,7 +5,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
     /// <summary>
     /// Class resprestentig the ParagraphProperties.SupressAutoHyphens class, http://schemas.openxmlformats.org/wordprocessingml/2006/main. (complexType/element Xml name: supressAutoHyphens)
     /// </summary>
-    [XmlRoot("supressAutoHyphens", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    [XmlRoot("suppressAutoHyphens", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class SupressAutoHyphens : SimpleProperty
     {
     }

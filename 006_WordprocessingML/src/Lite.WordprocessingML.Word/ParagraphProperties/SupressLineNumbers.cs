@@ -5,7 +5,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
     /// <summary>
     /// Class resprestentig the ParagraphProperties.SupressLineNumbers class, http://schemas.openxmlformats.org/wordprocessingml/2006/main. (complexType/element Xml name: supressLineNumbers)
     /// </summary>
-    [XmlRoot("supressLineNumbers", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    [XmlRoot("suppressLineNumbers", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class SupressLineNumbers : SimpleProperty
     {
     }

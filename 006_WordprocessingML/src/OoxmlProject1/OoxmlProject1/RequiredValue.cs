@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using DocumentFormat.OpenXml.Lite.Xml;
 
-namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Shared
+namespace DocumentFormat.OpenXml.Lite.WordprocessingML.SharedValues
 {
     public class RequiredValue<T> : XmlSerializable
     {

@@ -16,7 +16,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         {
             var id = DocumentFS.DocumentFS.CreateSandbox();
 
-            var package = new WordprocessingML.WordDocument(id, DocumentType.New);
+            var package = new WordprocessingML.WordDocument(id, DocumentType.Word);
             package.CreateDefault();
 
             manager.AddDocument(id, package);
@@ -55,7 +55,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
             try
             {
                 var id = DocumentFS.DocumentFS.CreateSandbox();
-                var package = new WordprocessingML.WordDocument(id, DocumentType.Existing) as DocumentBase;
+                var package = new WordprocessingML.WordDocument(id, DocumentType.Word) as DocumentBase;
                 package.CreateDefault();
 
                 manager.AddDocument(id, package);

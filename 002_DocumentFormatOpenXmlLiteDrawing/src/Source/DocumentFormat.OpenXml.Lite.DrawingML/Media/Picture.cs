@@ -28,7 +28,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Media
 
         [XmlElement(ElementName = "style", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/picture")]
         [Optional]
-        public Style Style { get; set; }
+        public Color.Style Style { get; set; }
 
 
         [XmlElement(ElementName = "extLst", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/picture")]

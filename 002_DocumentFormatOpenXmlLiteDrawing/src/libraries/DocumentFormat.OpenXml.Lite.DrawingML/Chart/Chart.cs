@@ -27,13 +27,13 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         [Optional]
         public Wall SideWall { get; set; }
 
-        [XmlElement("plotArea", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
-        [Optional]
-        public PlotArea PlotArea { get; set; }
-
         [Optional]
         [XmlElement("backWall", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public Wall BackWall { get; set; }
+
+        [XmlElement("plotArea", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
+        [Optional]
+        public PlotArea PlotArea { get; set; }
 
         [XmlElement("legend", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         [Optional]

@@ -167,6 +167,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base
             NotesMasterIds = new XmlList<RelationshipElement>();
             HandoutMasterIds = new XmlList<RelationshipElement>();
             SlideIds = new XmlList<SimpleIdElement>();
+            EmbeddedFonts = new XmlList<EmbeddedFont>();
         }
         internal Presentation(PresentationDocument parent) : this()
         {

@@ -95,20 +95,21 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Shared
         /// A simple method to add strings to the shared string table.
         /// </summary>
         /// <param name="text">Text to add</param>
-        /// <returns>The 'si' element added to the shared string table.</returns>
-        public StringItem CreateSimpleStringItem(string text)
+        /// <returns>The index of the 'si' element, the value of a cell of type 's'.</returns>
+        public int CreateSimpleStringItem(string text)
         {
             Count++;
-            if (!StringItems.Any(i => i.Text.Value == text))
+            int index = StringItems.FindIndex(i => i.Text != null && i.Text.Value == text);
+            if (index >= 0)
             {
-                UniqueCount++;
+                return index;
             }
 
             StringItem item = new StringItem();
             item.Text = new SimpleText { Value = text };
 
             StringItems.Add(item);
-            return item;
+            return StringItems.Count - 1;
         }
 
         public byte[] Serialize()
@@ -138,8 +139,8 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Shared
 
             Count = sst.Count;
             ExtensionList = sst.ExtensionList;
-            StringItems = sst.StringItems;
-            UniqueCount = sst.UniqueCount;
+            StringItems.AddRange(sst.StringItems);
+            UniqueCount = StringItems.Count;
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
     using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
+    using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties;
     using DocumentFormat.OpenXml.Lite.Xml;
     using System.Xml.Schema;
     using System.Xml.Serialization;

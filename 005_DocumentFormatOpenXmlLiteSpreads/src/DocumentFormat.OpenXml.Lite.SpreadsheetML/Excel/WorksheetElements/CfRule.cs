@@ -48,10 +48,10 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         public CfRule()
         {
             Formula = new Xml.XmlList<FormulaFormatting>();
-            Formula.Changing += new Shared.ListEventHandler<FormulaFormatting>(Formula_Changing);
+            Formula.Changing += new DocumentFormat.OpenXml.Lite.Shared.ListEventHandler<FormulaFormatting>(Formula_Changing);
         }
 
-        void Formula_Changing(object sender, Shared.ListEventArgs<FormulaFormatting> args)
+        void Formula_Changing(object sender, DocumentFormat.OpenXml.Lite.Shared.ListEventArgs<FormulaFormatting> args)
         {
             if (Formula.Count == 3)
                 args.Canceled = true;

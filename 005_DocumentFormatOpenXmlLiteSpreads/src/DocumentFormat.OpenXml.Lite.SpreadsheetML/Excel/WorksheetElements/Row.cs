@@ -37,7 +37,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
 		
 		[XmlAttribute("customHeight", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
-		public double? CustomHeight { get; set; }
+		public bool? CustomHeight { get; set; }
 		
 		[XmlAttribute("outlineLevel", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
@@ -82,6 +82,11 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         }
         public Cell CreateCell(uint index)
         {
+            Cell existing = Cells.FirstOrDefault(c => c.Index == index);
+            if (existing != null)
+            {
+                return existing;
+            }
             Cell cellTemp = new Cell()
             {
                 Parent = this

@@ -20,19 +20,19 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
 
         [XmlAttribute("customHeight", Form = XmlSchemaForm.Qualified)]
         [Optional]
-        public double? CustomHeight { get; set; }
+        public bool? CustomHeight { get; set; }
 
         [XmlAttribute("zeroHeight", Form = XmlSchemaForm.Qualified)]
         [Optional]
-        public double? ZeroHeight { get; set; }
+        public bool? ZeroHeight { get; set; }
 
         [XmlAttribute("thickTop", Form = XmlSchemaForm.Qualified)]
         [Optional]
-        public double? ThickTop { get; set; }
+        public bool? ThickTop { get; set; }
 
         [XmlAttribute("thickBottom", Form = XmlSchemaForm.Qualified)]
         [Optional]
-        public double? ThickBottom { get; set; }
+        public bool? ThickBottom { get; set; }
 
         [XmlAttribute("outlineLevelRow", Form = XmlSchemaForm.Qualified)]
         [Optional]

@@ -101,14 +101,6 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
          set { this.showPhonetic = value; }
       }
 
-      [XmlElement("v", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
-      [OptionalAttribute]
-      public SimpleText Value
-      {
-         get { return this.value; }
-         set { this.value = value; }
-      }
-
       [OptionalAttribute]
       [XmlElement("f", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
       public Formula Formula
@@ -117,12 +109,12 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
          set { this.formula = value; }
       }
 
+      [XmlElement("v", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
       [OptionalAttribute]
-      [XmlElement("extLst", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
-      public ExtensionList ExtList
+      public SimpleText Value
       {
-         get { return this.extList; }
-         set { this.extList = value; }
+         get { return this.value; }
+         set { this.value = value; }
       }
 
       [XmlElement("is", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
@@ -133,6 +125,14 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
          set { this.inlineRichText = value; }
       }
 
+      [OptionalAttribute]
+      [XmlElement("extLst", Namespace = "http://schemas.openxmlformats.org/spreadsheetml/2006/main")]
+      public ExtensionList ExtList
+      {
+         get { return this.extList; }
+         set { this.extList = value; }
+      }
+
       [XmlIgnore]
       public int Index
       {
@@ -141,14 +141,10 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
             int num = 0;
             if (this.Reference != null)
             {
-               char[] charArray = this.Reference.Replace(this.Parent.Index.ToString(), string.Empty).ToCharArray();
+               char[] charArray = this.Reference.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9').ToCharArray();
                for (int index = 0; index < charArray.Length; ++index)
                {
                   num += (int)Math.Pow(26.0, (double)(charArray.Length - index - 1)) * (Array.IndexOf<char>(Cell.abc, charArray[index]) + 1);
-               }
-               if (num > 0)
-               {
-                  num -= 1;
                }
             }
             return num;
@@ -164,7 +160,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
                int num2 = (num1 - index) / 26;
                if (num2 >= 1)
                {
-                  num1 = num2;
+                  num1 = num2 - 1;
                }
                else
                {
@@ -215,7 +211,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
             int num2 = (num1 - index) / 26;
             if (num2 >= 1)
             {
-               num1 = num2;
+               num1 = num2 - 1;
             }
             else
             {

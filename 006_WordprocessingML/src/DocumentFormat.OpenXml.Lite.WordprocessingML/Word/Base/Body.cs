@@ -88,7 +88,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base
             }
             else
             {
-                this.SectionProperties.Elements.Add(element);
+                this.SectionProperties.Insert(element);
                 return true;
             }
 
@@ -101,7 +101,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base
 
         private void Elements_Changing(object sender, ListEventArgs<IOfficeElement> args)
         {
-            if (args.Type == ListEventType.REMOVE) return;
+            if (args.Type == ListEventType.Remove) return;
 
             foreach (var item in args.Objects)
             {

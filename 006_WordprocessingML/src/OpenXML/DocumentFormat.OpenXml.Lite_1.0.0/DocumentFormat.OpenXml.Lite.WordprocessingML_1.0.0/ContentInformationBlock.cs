@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
 {
     [XmlRoot("annotationRef", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class ContentInformationBlock : IRunSingleElement, IRunElement, ICopyable
+    public class ContentInformationBlock : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, IRunSingleElement, IRunElement, ICopyable
     {
         #region Methods
 

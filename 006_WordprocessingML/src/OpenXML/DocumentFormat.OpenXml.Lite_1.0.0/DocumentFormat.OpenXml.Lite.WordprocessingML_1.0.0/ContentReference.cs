@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
 {
     [XmlRoot("commentReference", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class ContentReference : IRunElement
+    public class ContentReference : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, IRunElement
     {
         #region Fields
 
@@ -20,7 +20,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
         ///     reference mark. The id attribute's value must match the id attribute of a comment element in the
         ///     comments part.
         /// </summary>
-        [XmlAttribute("id")]
+        [XmlAttribute("id", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Id
         {
             get { return id; }

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
 {
     [XmlRoot("dayLong", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class LongDayFormat : IRunSingleElement, IRunElement, ICopyable
+    public class LongDayFormat : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, IRunSingleElement, IRunElement, ICopyable
     {
         #region Methods
 

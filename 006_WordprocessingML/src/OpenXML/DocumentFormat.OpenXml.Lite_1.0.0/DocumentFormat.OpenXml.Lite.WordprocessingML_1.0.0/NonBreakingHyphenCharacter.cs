@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
 {
     [XmlRoot("noBreakHyphen", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class NonBreakingHyphenCharacter : IRunElement
+    public class NonBreakingHyphenCharacter : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, IRunElement
     {
     }
 }

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
 {
     [XmlRoot("monthShort", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class ShortMonthFormat : IRunSingleElement, IRunElement, ICopyable
+    public class ShortMonthFormat : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, IRunSingleElement, IRunElement, ICopyable
     {
         #region Methods
 

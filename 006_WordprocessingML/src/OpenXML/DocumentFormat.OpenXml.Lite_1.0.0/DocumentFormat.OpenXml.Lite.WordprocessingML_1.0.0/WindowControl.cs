@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
 {
-	[XmlRoot("windowControl", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+	[XmlRoot("widowControl", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
 	public class WindowControl : SimpleProperty
 	{
 	}

@@ -111,8 +111,8 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             {
                 this.Value = (obj as Color).Value;
                 this.ThemeColor = (obj as Color).ThemeColor;
-                this.ThemeColorTint = (obj as Color).ThemeColorTint;
-                this.ThemeColorShade = (obj as Color).ThemeColorShade;
+                this.themeColorTint = (obj as Color).ThemeColorTint;
+                this.themeColorShade = (obj as Color).ThemeColorShade;
             }
         }
     }

@@ -9,14 +9,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
     /// Specifies that contents of the parent run should have their width expanded or
     /// compressed by the specified percentage.
     /// </summary>
-    [XmlRoot(ElementName = "spacing", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    [XmlRoot(ElementName = "w", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class TextExpansion : XmlSerializable, IRunPropElement, ICopyable
     {
         /// <summary>
         /// Scale in percent (200% -> 200).
         /// </summary>
         [Optional]
-        [XmlAttribute(AttributeName = "w", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute(AttributeName = "val", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int? Scale
         {
             get
@@ -25,7 +25,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             }
             set
             {
-                _scale = Math.Max(0, Math.Min(value.Value, 600));
+                _scale = Math.Max(0, Math.Min(value ?? 100, 600));
             }
         }
         [XmlIgnore]

@@ -149,9 +149,11 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
         {
             if (obj is Underline)
             {
-                this.Color = (obj as Underline).Color;
-                this.ThemeColorTint = (obj as Underline).ThemeColorTint;
-                this.ThemeColorShade = (obj as Underline).ThemeColorShade;
+                this.Style = (obj as Underline).Style;
+                this._color = (obj as Underline).Color;
+                this.ThemeColor = (obj as Underline).ThemeColor;
+                this._themeColorTint = (obj as Underline).ThemeColorTint;
+                this._themeColorShade = (obj as Underline).ThemeColorShade;
             }
         }
 

@@ -3,13 +3,14 @@ using DocumentFormat.OpenXml.Lite.Xml;
 using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Types;
 using System.Xml;
 using System.Xml.Serialization;
+using BorderDefinition = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties.BorderDefinition;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
 {
     /// <summary>
     /// Symbolizes the borders element in the WordprocessingML namespace.
     /// </summary>
-    [XmlRoot("tblBorders", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+    [XmlRoot("pgBorders", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class PageBorder : XmlSerializable, ISectionPropElement, ICopyable
     {
         #region Fields

@@ -159,7 +159,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Elements
         [XmlElement("txPr", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public TextProperties TextProperties { get; set; }
         [Optional]
-        [XmlElement("bLblPos", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
+        [XmlElement("dLblPos", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public RequiredValue<ST_DLblPos> DataLabelPosition { get; set; }
         [Optional]
         [XmlElement("showLegendKey", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]

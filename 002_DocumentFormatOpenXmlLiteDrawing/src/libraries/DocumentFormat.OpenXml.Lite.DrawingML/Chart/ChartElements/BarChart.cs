@@ -32,13 +32,13 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         [XmlElement("gapWidth", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public NullableValue<uint> GapWidth { get; set; }
 
+        [Optional]
+        [XmlElement("overlap", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
+        public NullableValue<int> Overlap { get; set; }
+
         [XmlElement("serLines", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         [Optional]
         public XmlList<SeriesLine> SeriesLines { get; set; }
-
-        [Optional]
-        [XmlElement("overlap", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
-        public NullableValue<byte> Overlap { get; set; }
 
         [XmlElement("axId", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public RequiredValue<uint> Axis1Id { get; set; }
@@ -53,6 +53,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         public BarChart()
         {
             Series = new XmlList<BarSeries>();
+            SeriesLines = new XmlList<SeriesLine>();
         }
     }
 }

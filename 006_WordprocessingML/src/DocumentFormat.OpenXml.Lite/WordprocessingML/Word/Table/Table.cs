@@ -4,13 +4,10 @@ using System.Linq;
 using System.Xml.Serialization;
 using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Helper;
-using DocumentFormat.OpenXml.Lite.IO;
 using DocumentFormat.OpenXml.Lite.Shared;
 using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base;
-using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Markup;
 using DocumentFormat.OpenXml.Lite.Xml;
 using OptionalAttribute = DocumentFormat.OpenXml.Lite.Xml.OptionalAttribute;
-using ElementType = DocumentFormat.OpenXml.Lite.Shared.ElementType;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 {
@@ -64,6 +61,12 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         public Table(int columns, int rows)
             :this()
         {
+            Grid = new TableGrid();
+            for (var i = 0; i < columns; i++)
+            {
+                Grid.AddGridColumn();
+            }
+
             for (var i = 0; i < rows; i++)
             {   
                 Rows.Add(new TableRow(columns));
@@ -108,7 +111,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 
         void Rows_Changing(object sender, ListEventArgs<TableRow> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var row in args.Objects)
             {

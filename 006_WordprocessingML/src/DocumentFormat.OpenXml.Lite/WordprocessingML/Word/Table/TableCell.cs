@@ -106,7 +106,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 
         private void Tables_Changing(object sender, ListEventArgs<Table> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var table in args.Objects)
             {
@@ -116,7 +116,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 
         private void Paragraphs_Changing(object sender, ListEventArgs<Paragraph> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var paragraph in args.Objects)
             {

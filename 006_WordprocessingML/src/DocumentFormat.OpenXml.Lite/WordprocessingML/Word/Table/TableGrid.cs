@@ -4,7 +4,6 @@ using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Shared;
 using DocumentFormat.OpenXml.Lite.Xml;
 using OptionalAttribute = DocumentFormat.OpenXml.Lite.Xml.OptionalAttribute;
-using ElementType = DocumentFormat.OpenXml.Lite.Shared.ElementType;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 {

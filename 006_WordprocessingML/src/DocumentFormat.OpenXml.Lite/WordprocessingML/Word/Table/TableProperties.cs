@@ -36,7 +36,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         /// <param name="args"></param>
         private void Properties_Changing(object sender, ListEventArgs<ITablePropElement> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var obj in args.Objects)
             {

@@ -72,7 +72,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         {
             for (var i = 0; i < columns; i++)
             {
-                Cells.Add(new TableCell());
+                AddRow().AddParagraph();
             }
         }
 
@@ -117,7 +117,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
 
         private void Rows_Changing(object sender, ListEventArgs<TableCell> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var cell in args.Objects)
             {

@@ -14,7 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
     /// Table row properties
     /// </summary>
     [XmlRoot("trPr", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class TableRowProperties
+    public class TableRowProperties : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable
     {
         /// <summary>
         /// List of table property elements
@@ -39,7 +39,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         /// <param name="args"></param>
         private void Properties_Changing(object sender, ListEventArgs<ITableRowPropElement> args)
         {
-            if (args.Type == Shared.ListEventType.Clear) return;
+            if (args.Type == Shared.ListEventType.Remove) return;
 
             foreach (var obj in args.Objects)
             {

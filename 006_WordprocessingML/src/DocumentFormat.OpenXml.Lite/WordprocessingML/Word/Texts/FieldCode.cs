@@ -14,6 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Texts
         /// Gets or sets the value of the xml:space attribute
         /// </summary>
         [XmlAttribute("space", Namespace = "http://www.w3.org/XML/1998/namespace")]
+        [Optional]
         public string Space { get; set; }
 
         /// <summary>

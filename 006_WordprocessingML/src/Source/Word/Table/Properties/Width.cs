@@ -4,7 +4,6 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
     using System.Xml.Serialization;
 
     using DocumentFormat.OpenXml.Lite.Interfaces;
-    using DocumentFormat.OpenXml.Lite.Sax;
     using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Types;
     using DocumentFormat.OpenXml.Lite.Xml;
 

@@ -10,7 +10,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.RowProperties
     using DocumentFormat.OpenXml.Lite.Helper;
 
     [XmlRoot("trPrChange", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-    public class RowChange
+    public class RowChange : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable
     {
         private XmlList<ITableRowPropElement> properties;
 
@@ -29,7 +29,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.RowProperties
 
         private void Properties_Changing(object sender, ListEventArgs<ITableRowPropElement> args)
         {
-            if (args.Type == ListEventType.PreRemove)
+            if (args.Type == ListEventType.Remove)
                 return;
 
             foreach (ITableRowPropElement obj in args.Objects)

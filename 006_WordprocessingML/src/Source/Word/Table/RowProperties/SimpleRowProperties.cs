@@ -4,7 +4,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.RowProperties
     using DocumentFormat.OpenXml.Lite.Xml;
     using System.Xml.Serialization;
 
-    public abstract class SimpleRowProperties
+    public abstract class SimpleRowProperties : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable
     {
         #region Properties
 

@@ -12,7 +12,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
     /// Table Border
     /// </summary>
     [XmlRoot("tblBorders", Namespace = XmlNamespaces.WordProcessingML)]
-    public class Borders : ITablePropElement, ICopyable
+    public class Borders : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, ITablePropElement, ICopyable
     {
         /// <summary>
         /// Top Table Border

@@ -40,7 +40,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 
         void Properties_Changing(object sender, DocumentFormat.OpenXml.Lite.Shared.ListEventArgs<ITablePropElement> args)
         {
-            if (args.Type == Shared.ListEventType.EventItemsRemoved)
+            if (args.Type == Shared.ListEventType.Remove)
                 return;
 
             foreach (var obj in args.Objects)
