@@ -101,7 +101,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             else if (file.StartsWith(@"word\charts\chart") || file.StartsWith("word/charts/chart"))
             {
                 charts++;
-                var helperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (helperType != null)
                 {
@@ -112,7 +112,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             }
             else if (file.StartsWith(@"word\theme\theme") || file.StartsWith("word/theme/theme"))
             {
-                var helperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (helperType != null)
                 {

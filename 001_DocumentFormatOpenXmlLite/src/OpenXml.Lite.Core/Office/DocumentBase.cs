@@ -29,7 +29,6 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         protected DocumentBase(Guid id, DocumentType type)
         {
             this.Id = id;
-            this.Type = type;
             this.RelationshipManagers = new List<RelationshipManager>();
         }
 
@@ -37,11 +36,6 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// Gets the id of the document (and of its sandbox).
         /// </summary>
         public Guid Id { get; private set; }
-
-        /// <summary>
-        /// Gets the kind of document.
-        /// </summary>
-        public DocumentType Type { get; private set; }
 
         /// <summary>
         /// Gets the content types of the package ([Content_Types].xml).

@@ -112,7 +112,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             else if (file.StartsWith(@"xl\charts\chart") || file.StartsWith("xl/charts/chart"))
             {
                 charts++;
-                var DMLHelperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
                 if (DMLHelperType != null)
                 {
                     var DMLHelper = DMLHelperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
@@ -122,7 +122,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             }
             else if (file.StartsWith(@"xl\theme\theme") || file.StartsWith("xl/theme/theme"))
             {
-                var DMLHelperType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
                 if (DMLHelperType != null)
                 {
                     var DMLHelper = DMLHelperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);

@@ -95,22 +95,6 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
         }
 
         /// <summary>
-        /// Gets or sets the borders element's Bottom element.
-        /// </summary>
-        [XmlElement("bottom", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
-        public BorderDefinition Bottom
-        {
-            get
-            {
-                return _bottom;
-            }
-            set
-            {
-                _bottom = value;
-            }
-        }
-
-        /// <summary>
         /// Gets or sets the borders element's Left element.
         /// </summary>
         [XmlElement("left", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
@@ -123,6 +107,22 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
             set
             {
                 _left = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets the borders element's Bottom element.
+        /// </summary>
+        [XmlElement("bottom", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
+        public BorderDefinition Bottom
+        {
+            get
+            {
+                return _bottom;
+            }
+            set
+            {
+                _bottom = value;
             }
         }
 

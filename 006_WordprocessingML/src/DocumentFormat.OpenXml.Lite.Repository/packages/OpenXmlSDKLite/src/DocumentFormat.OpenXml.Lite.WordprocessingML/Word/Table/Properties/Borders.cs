@@ -20,15 +20,15 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         [XmlElement("top", Namespace = XmlNamespaces.WordProcessingML)]
         public BorderDefinition Top { get; set; }
         /// <summary>
-        /// Bottom Table Border
-        /// </summary>
-        [XmlElement("bottom", Namespace = XmlNamespaces.WordProcessingML)]
-        public BorderDefinition Bottom { get; set; }
-        /// <summary>
         /// Left Table Border
         /// </summary>
         [XmlElement("left", Namespace = XmlNamespaces.WordProcessingML)]
         public BorderDefinition Left { get; set; }
+        /// <summary>
+        /// Bottom Table Border
+        /// </summary>
+        [XmlElement("bottom", Namespace = XmlNamespaces.WordProcessingML)]
+        public BorderDefinition Bottom { get; set; }
         /// <summary>
         /// Right - Table Border
         /// </summary>
