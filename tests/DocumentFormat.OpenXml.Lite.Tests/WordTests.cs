@@ -80,7 +80,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
                 Assert.Equal(ST_Jc.Center, paragraphs[0].Properties.Elements.OfType<PP.ParagraphAlignment>().Single().Value);
                 Assert.Equal(720, paragraphs[0].Properties.Elements.OfType<PP.Indentation>().Single().Left);
                 var props = paragraphs[0].Runs[0].Properties.Elements;
-                Assert.Equal(new[] { "Bold", "Italics", "FontSize", "Color", "Underline" }, props.Select(p => p.GetType().Name));
+                Assert.Equal(new[] { "Bold", "Italics", "Color", "FontSize", "Underline" }, props.Select(p => p.GetType().Name));
                 Assert.Equal(48u, props.OfType<RP.FontSize>().Single().Size);
                 Assert.Equal("FF0000", props.OfType<RP.Color>().Single().Value);
                 Assert.Equal(ST_Underline.Single, props.OfType<RP.Underline>().Single().Style);

@@ -102,7 +102,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base
                 return false;
             }
 
-            Elements.Add(element);
+            SchemaOrder.Insert(Elements, element, SchemaOrder.Paragraph);
             return true;
         }
     }

@@ -89,7 +89,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base
                 return false;
             }
 
-            Elements.Add(element);
+            SchemaOrder.Insert(Elements, element, SchemaOrder.Run);
             return true;
         }
     }

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using System.Xml.Serialization;
 using DocumentFormat.OpenXml.Lite.Xml;
 
@@ -35,15 +33,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Base
         /// </summary>
         internal void Insert(ISectionPropElement element)
         {
-            var rank = Rank(element);
-            var index = Elements.FindIndex(e => Rank(e) > rank);
-            Elements.Insert(index < 0 ? Elements.Count : index, element);
-        }
-
-        private static int Rank(ISectionPropElement element)
-        {
-            var root = (XmlRootAttribute)element.GetType().GetCustomAttributes(typeof(XmlRootAttribute), false).FirstOrDefault();
-            return root == null ? order.Length : Array.IndexOf(order, root.ElementName);
+            SchemaOrder.Insert(Elements, element, order);
         }
     }
 }
