@@ -108,7 +108,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             {
                 this.charts++;
 
-                Type hType = System.Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                Type hType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
 
                 if (hType != null)
                 {
