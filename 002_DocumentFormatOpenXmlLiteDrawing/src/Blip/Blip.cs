@@ -9,7 +9,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     [XmlRoot("alphaBiLevel", Namespace=Constants.Main)]
     public class AlphaBiLevel : XmlSerializable, IBlipElement
     {
-        [XmlAttribute("tresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("thresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Treshold { get; set; }
     }
 
@@ -56,7 +56,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     [XmlRoot("biLevel", Namespace=Constants.Main)]
     public class BiLevel : XmlSerializable, IBlipElement
     {
-        [XmlAttribute("tresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("thresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Treshold { get; set; }
     }
 
@@ -83,10 +83,10 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     public class Duotone : XmlSerializable, IBlipElement
     {
         [XmlElement("", Namespace=Constants.Main)]
-        public IColorElement[] ColorElement { get; set; }
+        public XmlList<IColorElement> ColorElement { get; set; }
 
         public Duotone() {
-            ColorElement = new IColorElement[2];
+            ColorElement = new XmlList<IColorElement>();
         }
     }
 

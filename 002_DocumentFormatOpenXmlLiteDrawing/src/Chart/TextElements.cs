@@ -34,6 +34,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         /// <param name="properties">Properties to set</param>
         public RichText(string text, RunProperties properties) {
             Paragraphs = new XmlList<Paragraph>();
+            BodyProperties = new BodyProperties();
 
             Paragraph paragraph = new Paragraph();
             Run run = new Run { Text = new SimpleText(text) }

@@ -20,7 +20,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
 		[XmlElement(ElementName = "ahLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		public AdjustHandle AdjustHandleList { get; set; }
 
-		[XmlElement(ElementName = "cnxLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		[XmlElement(ElementName = "cxnLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		[Optional]
 		public AdjustHandle ShpaeConnectionSites { get; set; }
 

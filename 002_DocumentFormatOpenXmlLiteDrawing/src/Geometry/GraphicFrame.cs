@@ -13,11 +13,11 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
 		[XmlElement(ElementName = "nvGraphicFramePr", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		public XmlProperties.NonVisualGraphicFrameProperties NonVisualProperties { get; set; }
 
-		[XmlElement(ElementName = "graphic", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
-		public Graphic Graphic { get; set; }
-
 		[XmlElement(ElementName = "xfrm", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		public Transform2d Transform2d { get; set; }
+
+		[XmlElement(ElementName = "graphic", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+		public Graphic Graphic { get; set; }
 
 		[Optional]
 		[XmlElement(ElementName = "extLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]

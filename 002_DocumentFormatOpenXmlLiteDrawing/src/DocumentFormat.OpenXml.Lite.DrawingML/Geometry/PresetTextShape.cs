@@ -25,6 +25,11 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
         [XmlElement(ElementName = "gd", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
         [Optional]
         public XmlList<ShapeGuide> ShapeGuides { get; set; }
+
+        public AdjustValueList()
+        {
+            ShapeGuides = new XmlList<ShapeGuide>();
+        }
     }
 
     [XmlRoot(ElementName = "gd", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]

@@ -15,7 +15,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         public string EmbeddedPictureReference { get; set; }
 
         [OptionalAttribute]
-        [XmlAttribute("link", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("link", Namespace = "http://schemas.openxmlformats.org/officeDocument/2006/relationships", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string LinkedPictureReference { get; set; }
 
         [OptionalAttribute]

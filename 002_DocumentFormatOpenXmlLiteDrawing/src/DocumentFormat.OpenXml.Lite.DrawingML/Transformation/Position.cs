@@ -7,9 +7,9 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Transformation
     [XmlRoot("pos", Namespace = Namespaces.DrawingML.Main)]
     public class Position : XmlSerializable
     {
-        [XmlAttribute("X", Form = XmlSchemaForm.Qualified)]
+        [XmlAttribute("x", Form = XmlSchemaForm.Qualified)]
         public string XCoordinate { get; set; }
-        [XmlAttribute("Y", Form = XmlSchemaForm.Qualified)]
+        [XmlAttribute("y", Form = XmlSchemaForm.Qualified)]
         public string YCoordinate { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
 {
     [XmlRoot("buFont", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
-    public class BulletFont : XmlSerializable, ITextBulletSize
+    public class BulletFont : XmlSerializable, ITextBulletTypeface
     {
         [XmlIgnore]
         public string color;

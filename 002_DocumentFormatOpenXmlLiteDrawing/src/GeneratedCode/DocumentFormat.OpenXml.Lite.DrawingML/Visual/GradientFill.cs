@@ -61,7 +61,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Visual
         /// This tile rectangle is repeated across the shape until its bounds are filled.For example, if a 1x1 inch tile is specified, and the fill is on a 2x2 inch rectangle, the image is repeated four times.
         /// </summary>
         [DocumentFormat.OpenXml.Lite.Xml.OptionalAttribute]
-        [System.Xml.Serialization.XmlElement("tilRect", Namespace="http://schemas.openxmlformats.org/drawingml/2006/main")]
+        [System.Xml.Serialization.XmlElement("tileRect", Namespace="http://schemas.openxmlformats.org/drawingml/2006/main")]
         public DocumentFormat.OpenXml.Lite.DrawingML.Geometry.Rectangle TileRectangle { get; set; } = default;
 
     }

@@ -31,7 +31,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Visual
         public ST_TileFlipMode? Flip { get; set; }
 
         [OptionalAttribute]
-        [XmlAttribute("align", Form = XmlSchemaForm.Qualified)]
+        [XmlAttribute("algn", Form = XmlSchemaForm.Qualified)]
         public ST_RectAlignment? Alignment { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
         [XmlAttribute(AttributeName = "wR", Form = XmlSchemaForm.Qualified)]
         public string WidthRadius { get; set; }
 
-        [XmlAttribute(AttributeName = "hr", Form = XmlSchemaForm.Qualified)]
+        [XmlAttribute(AttributeName = "hR", Form = XmlSchemaForm.Qualified)]
         public string HeightRadius { get; set; }
 
         [XmlAttribute(AttributeName = "stAng", Form = XmlSchemaForm.Qualified)]

@@ -11,11 +11,11 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
     {
         public DrawQuadraticBezierCurveTo()
         {
-            Point = new Point[2];
+            Point = new XmlList<Point>();
         }
 
         [XmlElement(ElementName = "pt", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
-        public Point[] Point { get; set; }
+        public XmlList<Point> Point { get; set; }
     }
 
     [XmlRoot(ElementName = "cubicBezTo", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
@@ -23,10 +23,10 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
     {
         public DrawCubicBezierCurveTo()
         {
-            Point = new Point[3];
+            Point = new XmlList<Point>();
         }
 
         [XmlElement(ElementName = "pt", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
-        public Point[] Point { get; set; }
+        public XmlList<Point> Point { get; set; }
     }
 }

@@ -19,5 +19,10 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
             get;
             set;
         }
+
+        public CustomDash()
+        {
+            DashStops = new XmlList<DashStop>();
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// <summary>
         /// The Z coordiate
         /// </summary>
-        [XmlAttribute("", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("z", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public long? ZCoordinate
         {

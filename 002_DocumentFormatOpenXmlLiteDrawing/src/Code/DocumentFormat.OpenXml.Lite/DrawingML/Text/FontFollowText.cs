@@ -7,7 +7,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
     /// Font Follow Text
     /// </summary>
     [XmlRoot("buFontTx", Namespace = Constants.DrawingMlNamespace)]
-    public class FontFollowText : XmlSerializable, ITextBulletColor
+    public class FontFollowText : XmlSerializable, ITextBulletTypeface
     {
     }
 }

@@ -112,7 +112,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// <summary>
         /// Extension List
         /// </summary>
-        [XmlElement("ectLst", Namespace = Constants.DrawingMlNamespace)]
+        [XmlElement("extLst", Namespace = Constants.DrawingMlNamespace)]
         [Optional]
         public ExtensionList ExtensionList
         {

@@ -29,7 +29,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry.Properties
         [Optional]
         public Hyperlink HyperlinkClick { get; set; }
 
-        [XmlElement(ElementName = "hlinkOver", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+        [XmlElement(ElementName = "hlinkHover", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
         [Optional]
         public Hyperlink HyperlinkHover { get; set; }
 
