@@ -185,6 +185,22 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(ST_LegendPos.Right, back.Chart.Legend.Position.Value);
         }
 
+        [Theory]
+        [InlineData("")]
+        [InlineData("\n    ")]
+        public void ElementsOfOneNameFillTheirPropertiesInOrderWhateverTheIndentation(string indent)
+        {
+            ChartSpace chart = ReadChart(indent + "<c:chart>" + indent + "<c:plotArea>" + indent + "<c:barChart>" + indent
+                + "<c:barDir val=\"col\"/>" + indent + "<c:overlap val=\"5\"/>" + indent
+                + "<c:axId val=\"10\"/>" + indent + "<c:axId val=\"20\"></c:axId>" + indent + "</c:barChart>" + indent
+                + "</c:plotArea>" + indent + "</c:chart>" + indent);
+
+            var bar = (BarChart)chart.Chart.PlotArea.Charts.Single();
+            Assert.Equal(ST_BarDir.Column, bar.Direction.Value);
+            Assert.Equal(5, bar.Overlap.Value);
+            Assert.Equal(new uint[] { 10, 20 }, new[] { bar.Axis1Id.Value, bar.Axis2Id.Value });
+        }
+
         [Fact]
         public void OpeningALibreOfficeWorkbookStoresItsChartInTheSandbox()
         {

@@ -97,12 +97,15 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
             if (reader.IsEmptyElement)
             {
-                reader.Read();
+                XmlSerializationContext.Instance.Trace.RemoveLast();
 
                 return;
             }
 
             var r = reader.ReadSubtree();
+
+            // a property is read once: a second element of the same name goes to the next property of that name
+            var assigned = new System.Collections.Generic.HashSet<PropertyInfo>();
 
             while (r.Read())
             {
@@ -124,14 +127,10 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                             continue;
                         }
 
-                        var notEmptyEl = true;
-
                         var rarr = r.ReadSubtree();
 
-                        while (notEmptyEl ? rarr.Read() : true)
+                        while (rarr.Read())
                         {
-                            notEmptyEl = true;
-
                             if (rarr.NodeType == XmlNodeType.Whitespace || rarr.NodeType == XmlNodeType.EndElement)
                             {
                                 continue;
@@ -228,11 +227,6 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                                 if (obj is IXmlSerializable)
                                 {
-                                    if (rarr.IsEmptyElement)
-                                    {
-                                        notEmptyEl = false;
-                                    }
-
                                     ((IXmlSerializable)obj).ReadXml(rarr);
                                 }
                             }
@@ -241,6 +235,8 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                             collProp.Add(obj);
                         }
+
+                        break;
                     }
 
                     var elements = prop.GetCustomAttributes(typeof(XmlElementAttribute), false);
@@ -310,6 +306,8 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                                                 }
                                             }
                                         }
+
+                                        break;
                                     }
                                     else
                                     {
@@ -352,11 +350,18 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                                         }
                                     }
                                 }
+
+                                break;
                             }
                         }
                         else
                         {
                             object newObj = null;
+
+                            if (assigned.Contains(prop))
+                            {
+                                continue;
+                            }
 
                             if (prop.PropertyType.IsInterface)
                             {
@@ -417,11 +422,17 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                             if (newObj != null)
                             {
                                 prop.SetValue(this, newObj, new object[] { });
+                                assigned.Add(prop);
                             }
 
                             if (this is IOfficeElement && newObj is IOfficeElement)
                             {
                                 ((IOfficeElement)newObj).DocumentId = ((IOfficeElement)this).DocumentId;
+                            }
+
+                            if (newObj != null)
+                            {
+                                break;
                             }
                         }
                     }

@@ -198,7 +198,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
         public override string AddEmbeddingFor(ISerializable obj, Shared.Embedding em, RelationshipURI relUri, Core.ContentType.Default def)
         {
-            this.ContentTypeManager.Defaults.Add(def);
+            if (!this.ContentTypeManager.Defaults.Any(d => d.Extension == def.Extension)) this.ContentTypeManager.Defaults.Add(def);
 
             var sandbox = DocumentFS.GetSandbox(this.Id);
 

@@ -8,7 +8,6 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Base;
 using System.IO;
 using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Shared;
-using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Body;
 using DocumentFormat.OpenXml.Lite.Core.ContentType;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML
@@ -19,9 +18,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
         {
             Theme theme = new Theme();
             Core.DocumentFS.Directory dir = Core.DocumentFS.DocumentFS.GetSandbox(doc.Id);
-            Core.DocumentFS.File f = dir.GetDirectory("word/theme").CreateFile("theme" + theme.ToString() + ".xml", theme);
+            if (!dir.ExistsDirectory("word/theme")) dir.CreateDirectory("word/theme");
+            int n = 1;
+            while (dir.ExistsFile("word/theme/theme" + n + ".xml")) n++;
+            Core.DocumentFS.File f = dir.GetDirectory("word/theme").CreateFile("theme" + n + ".xml", theme);
             Core.ContentType.ContentTypeManager cnt = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
             cnt.CreateOverride(Core.ContentType.ContentType.Theme, f);
+            if (!dir.ExistsDirectory("word/_rels")) dir.CreateDirectory("word/_rels");
+            if (!dir.ExistsFile("word/_rels/document.xml.rels")) dir.CreateFile("word/_rels/document.xml.rels", new Core.Relationship.RelationshipManager());
             Core.Relationship.RelationshipManager rel = dir.GetFile("word/_rels/document.xml.rels").Object as Core.Relationship.RelationshipManager;
             rel.CreateRelationship(RelationshipURI.Theme, f, dir.GetDirectory("word"));
             return theme;
@@ -44,7 +48,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 Extension = "xlsx",
                 ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"
             };
-            return DocumentManager.Instance.FindDocument(doc.Id).AddEmbeddingFor(obj, e, RelationshipURI.Workbook, extensionDefinition);
+            return DocumentManager.Instance.FindDocument(doc.Id).AddEmbeddingFor(obj, e, RelationshipURI.Package, extensionDefinition);
         }
 
         public static Workbook GetEmbeddedWorkbookFor(this Document doc, ISerializable obj, string relId)

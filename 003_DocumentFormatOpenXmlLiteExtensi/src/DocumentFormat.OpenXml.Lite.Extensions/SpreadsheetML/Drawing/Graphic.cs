@@ -45,7 +45,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Drawing
         {
             if (reader.HasAttributes)
             {
-                this.Uri = reader.GetAttribute(0);
+                this.Uri = reader.GetAttribute("uri");
             }
             reader.Read();
             while (reader.NodeType == XmlNodeType.Whitespace) reader.Read();
