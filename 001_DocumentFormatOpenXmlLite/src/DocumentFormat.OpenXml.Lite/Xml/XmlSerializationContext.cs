@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 
 namespace DocumentFormat.OpenXml.Lite.Xml
 {
@@ -33,6 +36,13 @@ namespace DocumentFormat.OpenXml.Lite.Xml
         private XmlSerializationContext()
         {
             Trace = new LinkedList<object>();
+
+            // The classes of interface-typed elements are looked up in the loaded "DocumentFormat" assemblies:
+            // load the parts of the library that stand beside the program, so that none of their elements is dropped.
+            foreach (string file in Directory.GetFiles(AppContext.BaseDirectory, "DocumentFormat.OpenXml.Lite*.dll"))
+            {
+                Assembly.Load(AssemblyName.GetAssemblyName(file));
+            }
         }
     }
 }
