@@ -37,7 +37,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
                 throw new OpenXmlException("Unknown OOXML file extension: '" + Path.GetExtension(path) + "'!");
             }
 
-            using (var stream = File.Open(path, FileMode.Open))
+            using (var stream = File.Open(path, FileMode.Open, FileAccess.Read))
             {
                 presentation = manager.OpenPresentation(stream);
                 return presentation != null;

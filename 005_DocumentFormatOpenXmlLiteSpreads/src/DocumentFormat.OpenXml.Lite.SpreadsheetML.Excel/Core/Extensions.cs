@@ -25,7 +25,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
             }
             else
             {
-                using (FileStream fs = System.IO.File.Open(path, FileMode.Open))
+                using (FileStream fs = System.IO.File.Open(path, FileMode.Open, FileAccess.Read))
                 {
                     workbook = OpenExcelDocument(manager, fs);
                     return workbook != null;
