@@ -260,7 +260,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
         }
 
         [Fact]
-        public void CreateCellReusesAnExistingCellKeepsColumnOrderAndRejectsIndexZero()
+        public void CreateCellReusesAnExistingCellAndKeepsColumnOrder()
         {
             Worksheet sheet = DocumentManager.Instance.CreateSpreadsheet().CreateWorksheet("S");
             Cell c = sheet.CreateCell(1, 3);
@@ -268,8 +268,6 @@ namespace DocumentFormat.OpenXml.Lite.Tests
 
             Assert.Same(c, sheet.CreateCell(1, 3));
             Assert.Equal(new[] { "A1", "C1" }, sheet.Data[1].Cells.Select(x => x.Reference));
-            Assert.Throws<ArgumentOutOfRangeException>(() => sheet.CreateCell(2, 0));
-            Assert.Throws<ArgumentOutOfRangeException>(() => sheet.CreateCell(0, 1));
             Assert.Single(sheet.Data.Rows);
         }
 

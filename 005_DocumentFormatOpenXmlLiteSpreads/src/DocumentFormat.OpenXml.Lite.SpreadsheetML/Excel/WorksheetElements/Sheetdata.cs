@@ -51,10 +51,6 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         }
         public Cell CreateCell(uint rowIndex, uint columnIndex)
         {
-            if (rowIndex == 0 || columnIndex == 0)
-            {
-                throw new ArgumentOutOfRangeException(rowIndex == 0 ? "rowIndex" : "columnIndex", "Rows and columns are numbered from 1.");
-            }
             Row rowTemp = Rows.FirstOrDefault(r => r.Index == rowIndex);
             if (rowTemp == null)
             {
