@@ -1,8 +1,4 @@
-using DocumentFormat.OpenXml.Lite.Core.Interfaces;
 using DocumentFormat.OpenXml.Lite.Xml;
-using System.IO;
-using System.Text;
-using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
@@ -11,10 +7,8 @@ using System.Xml.Serialization;
 namespace DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base
 {
     [XmlRoot("sld", Namespace = "http://schemas.openxmlformats.org/presentationml/2006/main")]
-    public class Slide : XmlSerializable, ISerializable
+    public class Slide : SlidePart
     {
-        [XmlNamespaceDeclarations]
-        public XmlSerializerNamespaces Namespaces { get; set; }
         [XmlAttribute("show", Form = XmlSchemaForm.Qualified)]
         [Optional]
         public bool? Show { get; set; }
@@ -28,39 +22,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base
         public ExtensionList ExtensionList { get; set; }
         public Slide()
         {
-            Namespaces = new XmlSerializerNamespaces();
-            Namespaces.Add("p", "http://schemas.openxmlformats.org/presentationml/2006/main");
-            Namespaces.Add("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
-            Namespaces.Add("a", "http://schemas.openxmlformats.org/drawingml/2006/main");
             CommonSlideData = new CommonSlideData();
-        }
-
-        public byte[] Serialize()
-        {
-            using (var memory = new MemoryStream())
-            {
-                using (var sw = new StreamWriter(memory, Encoding.UTF8))
-                using (var xw = XmlWriter.Create(sw))
-                {
-                    xw.WriteStartElement("p", "sld", "http://schemas.openxmlformats.org/presentationml/2006/main");
-                    foreach (var ns in Namespaces.ToArray())
-                    {
-                        if (ns.Name != "")
-                            xw.WriteAttributeString("xmlns", ns.Name, null, ns.Namespace);
-                    }
-                    WriteXml(xw);
-                }
-                return memory.ToArray();
-            }
-        }
-
-        public void Deserialize(Stream content)
-        {
-            using (var reader = XmlReader.Create(content))
-            {
-                reader.ReadToDescendant("sld", "http://schemas.openxmlformats.org/presentationml/2006/main");
-                ReadXml(reader);
-            }
         }
     }
 }
