@@ -36,10 +36,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// <param name="document">Document.</param>
         public void AddDocument(Guid id, DocumentBase document)
         {
-            lock (this.documents)
-            {
-                this.documents[id] = document;
-            }
+            this.documents[id] = document;
         }
 
         /// <summary>
@@ -49,11 +46,8 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// <returns>The document, or null.</returns>
         public DocumentBase FindDocument(Guid id)
         {
-            lock (this.documents)
-            {
-                DocumentBase document;
-                return this.documents.TryGetValue(id, out document) ? document : null;
-            }
+            DocumentBase document;
+            return this.documents.TryGetValue(id, out document) ? document : null;
         }
 
         /// <summary>
