@@ -93,7 +93,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             {
                 Cell cell = sheet.CreateCell(i + 1, 1);
                 cell.CellType = ST_CellType.SharedString;
-                cell.AddSimpleText(sst.CreateSimpleStringItem(words[i]).ToString());
+                cell.AddSimpleText(sst.StringItems.IndexOf(sst.CreateSimpleStringItem(words[i])).ToString());
             }
 
             Assert.Equal(new[] { "0", "1", "0" }, sheet.Data.Rows.Select(r => r[1].Value.Value));
@@ -105,7 +105,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(new[] { "apple", "pear" }, readSst.StringItems.Select(s => s.Text.Value));
             Assert.Equal(3, readSst.Count);
             Assert.Equal(2, readSst.UniqueCount);
-            Assert.Equal(2, readSst.CreateSimpleStringItem("plum"));
+            Assert.Equal(2, readSst.StringItems.IndexOf(readSst.CreateSimpleStringItem("plum")));
             Assert.Equal(3, readSst.UniqueCount);
         }
 
@@ -222,7 +222,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             sheet.Data[2][2].AddSimpleText("42");
             Cell added = sheet.CreateCell(4, 1);
             added.CellType = ST_CellType.SharedString;
-            added.AddSimpleText(sst.CreateSimpleStringItem("plum").ToString());
+            added.AddSimpleText(sst.StringItems.IndexOf(sst.CreateSimpleStringItem("plum")).ToString());
 
             using (FileStream fs = File.OpenRead(path))
             {

@@ -227,6 +227,14 @@ namespace DocumentFormat.OpenXml.Lite.Tests
         {
             Assert.Throws<OpenXmlException>(() => DocumentManager.Instance.OpenWordDocument("file.doc", out Document doc));
             Assert.Throws<OpenXmlException>(() => DocumentManager.Instance.OpenWordDocument(new MemoryStream(new byte[] { 1, 2, 3, 4 })));
+
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx");
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                zip.CreateEntry("hello.txt");
+            }
+            Assert.False(DocumentManager.Instance.OpenWordDocument(path, out Document notAPackage));
+            Assert.Null(notAPackage);
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// </summary>
         /// <param name="stream">Stream holding the package.</param>
         /// <param name="document">Document.</param>
-        /// <returns>True if read.</returns>
+        /// <returns>True if read, false if the zip has no [Content_Types].xml.</returns>
         public bool OpenDocument(Stream stream, DocumentBase document)
         {
             using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Read, true))
@@ -65,6 +65,10 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
                     .Where(e => !e.FullName.EndsWith("/"))
                     .OrderBy(e => e.FullName == "[Content_Types].xml" ? 0 : e.FullName.Replace('\\', '/') == "_rels/.rels" ? 1 : 2)
                     .ToList();
+                if (!entries.Any(e => e.FullName == "[Content_Types].xml"))
+                {
+                    return false;
+                }
 
                 foreach (ZipArchiveEntry entry in entries)
                 {

@@ -95,21 +95,21 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Shared
         /// A simple method to add strings to the shared string table.
         /// </summary>
         /// <param name="text">Text to add</param>
-        /// <returns>The index of the 'si' element, the value of a cell of type 's'.</returns>
-        public int CreateSimpleStringItem(string text)
+        /// <returns>The 'si' element of the text in the shared string table.</returns>
+        public StringItem CreateSimpleStringItem(string text)
         {
             Count++;
-            int index = StringItems.FindIndex(i => i.Text != null && i.Text.Value == text);
-            if (index >= 0)
+            StringItem item = StringItems.FirstOrDefault(i => i.Text != null && i.Text.Value == text);
+            if (item != null)
             {
-                return index;
+                return item;
             }
 
-            StringItem item = new StringItem();
+            item = new StringItem();
             item.Text = new SimpleText { Value = text };
 
             StringItems.Add(item);
-            return StringItems.Count - 1;
+            return item;
         }
 
         public byte[] Serialize()
