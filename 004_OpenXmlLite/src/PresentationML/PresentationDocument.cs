@@ -123,7 +123,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             {
                 ImageType type = ImageType.None;
 
-                switch (file.Split('.')[1])
+                switch (Path.GetExtension(file).TrimStart('.').ToLowerInvariant())
                 {
                     case "bmp":
                         type = ImageType.BMP;

@@ -125,7 +125,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
                 var type = Shared.ImageType.None;
 
-                switch (file.Split(new char[] { '.' })[1])
+                switch (Path.GetExtension(file).TrimStart('.').ToLowerInvariant())
                 {
                     case "bmp":
                         type = Shared.ImageType.BMP;
