@@ -12,6 +12,7 @@ using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Texts;
 using DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Types;
 using Xunit;
 using PP = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties;
+using RE = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements;
 using RP = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties;
 using SP = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties;
 using TP = DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties;
@@ -64,6 +65,9 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             run.AddProperty(new RP.FontSize { Size = 48 });
             run.AddProperty(new RP.Color { Value = "FF0000" });
             run.AddProperty(new RP.Underline { Style = ST_Underline.Single });
+            run.AddProperty(new RP.RaisedText { Measure = -6 });
+            run.AddProperty(new RP.Border { Value = ST_Border.Single, Color = "00FF00", ThemeColorTint = "99" });
+            run.Elements.Add(new RE.SymbolCharacter { Font = "Wingdings", Code = "F04A" });
             run.AddText("Hello ");
             doc.Body.AddParagraph().AddRun().AddText("World");
 
@@ -80,10 +84,14 @@ namespace DocumentFormat.OpenXml.Lite.Tests
                 Assert.Equal(ST_Jc.Center, paragraphs[0].Properties.Elements.OfType<PP.ParagraphAlignment>().Single().Value);
                 Assert.Equal(720, paragraphs[0].Properties.Elements.OfType<PP.Indentation>().Single().Left);
                 var props = paragraphs[0].Runs[0].Properties.Elements;
-                Assert.Equal(new[] { "Bold", "Italics", "Color", "FontSize", "Underline" }, props.Select(p => p.GetType().Name));
+                Assert.Equal(new[] { "Bold", "Italics", "Color", "RaisedText", "FontSize", "Underline", "Border" }, props.Select(p => p.GetType().Name));
                 Assert.Equal(48u, props.OfType<RP.FontSize>().Single().Size);
                 Assert.Equal("FF0000", props.OfType<RP.Color>().Single().Value);
                 Assert.Equal(ST_Underline.Single, props.OfType<RP.Underline>().Single().Style);
+                Assert.Equal(-6, props.OfType<RP.RaisedText>().Single().Measure);
+                Assert.Equal("00FF00", props.OfType<RP.Border>().Single().Color);
+                Assert.Equal("99", props.OfType<RP.Border>().Single().ThemeColorTint);
+                Assert.Equal("F04A", paragraphs[0].Runs[0].Elements.OfType<RE.SymbolCharacter>().Single().Code);
             }
         }
 
@@ -95,8 +103,13 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             table.AddProperty(new TP.Width { Value = 5000, Type = ST_TblWidth.Pct });
             table.AddProperty(new TP.Borders { Top = Line(ST_Border.Single), InsideHorizontalEdges = Line(ST_Border.Dotted) });
             table[0].AddProperty(new WT.RowProperties.Height { Value = 600, Type = ST_HeightRule.AtLeast });
+            table[0].AddProperty(new WT.RowProperties.Spacing { Value = 20, Type = ST_TblWidth.Dxa });
             table[1][2].AddProperty(new PP.Shading { Value = ST_Shd.Clear, BackgroundColor = "FFFF00" });
             table[1][2].Paragraphs[0].AddRun().AddText("B3");
+            var nested = table[0][0].AddTable(2, 2);
+            Assert.Equal(doc.Id, nested.Grid.DocumentId);
+            Assert.Equal(doc.Id, nested[1][1].Paragraphs[0].DocumentId);
+            Assert.Contains("<w:tblCellSpacing w:w=\"20\" w:type=\"dxa\" />", Part(doc, "word/document.xml"));
 
             var back = Reopen(doc).Body.Elements.OfType<WT.Table>().Single();
 
@@ -106,6 +119,8 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(5000, back.Properties.Properties.OfType<TP.Width>().Single().Value);
             Assert.Equal(ST_Border.Dotted, back.Properties.Properties.OfType<TP.Borders>().Single().InsideHorizontalEdges.Value);
             Assert.Equal(600u, back[0].Properties.Properties.OfType<WT.RowProperties.Height>().Single().Value);
+            Assert.Equal(ST_TblWidth.Dxa, back[0].Properties.Properties.OfType<WT.RowProperties.Spacing>().Single().Type);
+            Assert.Equal(2, back[0][0].Tables.Single().Rows.Count);
             Assert.Equal("FFFF00", back[1][2].CellProperty.Properties.OfType<PP.Shading>().Single().BackgroundColor);
         }
 
@@ -114,13 +129,14 @@ namespace DocumentFormat.OpenXml.Lite.Tests
         {
             var doc = DocumentManager.Instance.CreateWordDocument();
             doc.Body.AddParagraph().AddRun().AddText("text");
-            doc.Body.AddSectionProperty(new SP.DocumentGrid { Type = ST_DocGrid.Lines, LinePitch = 360 });
+            doc.Body.AddSectionProperty(new SP.DocumentGrid { Type = ST_DocGrid.Lines, LinePitch = 360, CharacterPitch = 100 });
             doc.Body.AddSectionProperty(new SP.ColumnDefinitions { NumberOfEqualWidthColumns = 2, Space = 720 });
             doc.Body.AddSectionProperty(new SP.LineNumberingSettings { CountBy = 1, Restart = ST_LineNumberRestart.Continuous });
             doc.Body.AddSectionProperty(new SP.PageBorder { Top = Line(ST_Border.Double), Bottom = Line(ST_Border.Double) });
 
             var xml = Part(doc, "word/document.xml");
             Assert.Matches("</w:p><w:sectPr><w:pgBorders>.*</w:pgBorders><w:lnNumType .*/><w:cols .*/><w:docGrid .*/></w:sectPr></w:body>", xml);
+            Assert.Contains("w:charSpace=\"100\"", xml);
 
             var section = Reopen(doc).Body.SectionProperties.Elements;
             Assert.Equal(new[] { "PageBorder", "LineNumberingSettings", "ColumnDefinitions", "DocumentGrid" }, section.Select(e => e.GetType().Name));
@@ -253,11 +269,19 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.False(table.AddProperty(new TP.Width { Value = 200, Type = ST_TblWidth.Dxa }));
             Assert.True(doc.Body.AddSectionProperty(new SP.ColumnDefinitions { NumberOfEqualWidthColumns = 2 }));
             Assert.False(doc.Body.AddSectionProperty(new SP.ColumnDefinitions { NumberOfEqualWidthColumns = 3 }));
+            Assert.True(doc.Body.AddSectionProperty(new SP.PageBorder { Top = Line(ST_Border.Single) }));
+            Assert.False(doc.Body.AddSectionProperty(new SP.PageBorder { ZOrder = ST_PageBorderZOrder.Back, Display = ST_PageBorderDisplay.FirstPage, OffsetFrom = ST_PageBorderOffset.Page, Top = Line(ST_Border.Double) }));
+            var border = new PP.BorderDefinition { Color = "FF0000", ThemeColorTint = "99" };
+            border.Copy(new PP.BorderDefinition { Value = ST_Border.Dotted });
 
             Assert.Equal("00FF00", run.Properties.Elements.OfType<RP.Color>().Single().Value);
             Assert.Equal(ST_Jc.Right, paragraph.Properties.Elements.OfType<PP.ParagraphAlignment>().Single().Value);
             Assert.Equal(200, table.Properties.Properties.OfType<TP.Width>().Single().Value);
             Assert.Equal(3, doc.Body.SectionProperties.Elements.OfType<SP.ColumnDefinitions>().Single().NumberOfEqualWidthColumns);
+            var pageBorder = doc.Body.SectionProperties.Elements.OfType<SP.PageBorder>().Single();
+            Assert.Equal(new object[] { ST_PageBorderZOrder.Back, ST_PageBorderDisplay.FirstPage, ST_PageBorderOffset.Page }, new object[] { pageBorder.ZOrder, pageBorder.Display, pageBorder.OffsetFrom });
+            Assert.Equal(ST_Border.Dotted, border.Value);
+            Assert.Null(border.Color);
         }
     }
 }

@@ -47,7 +47,8 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
         {
             if (obj is Tabs)
             {
-                this.TabElements = (obj as Tabs).TabElements;
+                this.TabElements = new XmlList<Tab>();
+                this.TabElements.AddRange((obj as Tabs).TabElements);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// <returns>The instance of Word Document that can be used for reading/writing/deleting/saving</returns>
         public static bool OpenWordDocument(this DocumentManager manager, string path, out Document document)
         {
-            if (Path.GetExtension(path) != ".docx")
+            if (!string.Equals(Path.GetExtension(path), ".docx", StringComparison.OrdinalIgnoreCase))
             {
                 throw new OpenXmlException("Unknown OOXML file extension: '" + Path.GetExtension(path) + "'!");
             }

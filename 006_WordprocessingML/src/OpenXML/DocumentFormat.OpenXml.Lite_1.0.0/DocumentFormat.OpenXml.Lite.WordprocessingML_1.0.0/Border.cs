@@ -46,9 +46,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             }
             set
             {
-                if (value == null || (value.Length != 3 && value != "auto") || (value.Length == 3 && !Helpers.ParseHexadecimalValue(value)))
+                if (value == null || (value.Length != 6 && value != "auto") || (value.Length == 6 && !Helpers.ParseHexadecimalValue(value)))
                 {
-                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 3!");
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 6!");
                 }
                 color = value;
             }
@@ -72,9 +72,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             }
             set
             {
-                if(value == null || value.Length != 1 || !Helpers.ParseHexadecimalValue(value))
+                if(value == null || value.Length != 2 || !Helpers.ParseHexadecimalValue(value))
                 {
-                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 1!");
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 2!");
                 }
                 themeColorTint = value;
             }
@@ -90,9 +90,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             }
             set
             {
-                if (value == null || value.Length != 1 || !Helpers.ParseHexadecimalValue(value))
+                if (value == null || value.Length != 2 || !Helpers.ParseHexadecimalValue(value))
                 {
-                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 1!");
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 2!");
                 }
                 themeColorShade = value;
             }

@@ -49,9 +49,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunElements
             }
             set
             {
-                if (value == null || value.Length != 2 || !Helpers.ParseHexadecimalValue(value))
+                if (value == null || value.Length != 4 || !Helpers.ParseHexadecimalValue(value))
                 {
-                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 2!");
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 4!");
                 }
                 code = value;
             }

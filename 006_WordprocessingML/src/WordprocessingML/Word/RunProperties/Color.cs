@@ -109,7 +109,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
         {
             if (obj is Color)
             {
-                this.Value = (obj as Color).Value;
+                this.color = (obj as Color).Value;
                 this.ThemeColor = (obj as Color).ThemeColor;
                 this.themeColorTint = (obj as Color).ThemeColorTint;
                 this.themeColorShade = (obj as Color).ThemeColorShade;

@@ -13,10 +13,10 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
     public class RaisedText : XmlSerializable, IRunPropElement, ICopyable
     {
         /// <summary>
-        /// The ("hp" - half point) half points to move the text.
+        /// The ("hp" - half point) half points to move the text; negative lowers it.
         /// </summary>
         [XmlAttribute(AttributeName = "val", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public uint Measure { get; set; }
+        public int Measure { get; set; }
 
         /// <summary>
         /// Constructor.

@@ -137,7 +137,8 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
                 this.Space = (obj as ColumnDefinitions).Space;
                 this.Separator = (obj as ColumnDefinitions).Separator;
                 this.EqualWidth = (obj as ColumnDefinitions).EqualWidth;
-                this.Definitions = (obj as ColumnDefinitions).Definitions;
+                this.Definitions = new XmlList<ColumnDefinition>();
+                this.Definitions.AddRange((obj as ColumnDefinitions).Definitions);
                 this.NumberOfEqualWidthColumns = (obj as ColumnDefinitions).NumberOfEqualWidthColumns;
             }
         }

@@ -57,9 +57,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
         }
 
         /// <summary>
-        /// Gets or sets the docGrid element's characterPitch attribute.
+        /// Gets or sets the docGrid element's charSpace attribute.
         /// </summary>
-        [XmlAttribute("characterPitch", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("charSpace", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public int? CharacterPitch
         {

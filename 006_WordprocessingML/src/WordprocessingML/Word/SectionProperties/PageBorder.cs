@@ -167,6 +167,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.SectionProperties
         {
             if (obj is PageBorder)
             {
+                this.ZOrder = (obj as PageBorder).ZOrder;
+                this.Display = (obj as PageBorder).Display;
+                this.OffsetFrom = (obj as PageBorder).OffsetFrom;
                 this.Top = (obj as PageBorder).Top;
                 this.Bottom = (obj as PageBorder).Bottom;
                 this.Left = (obj as PageBorder).Left;

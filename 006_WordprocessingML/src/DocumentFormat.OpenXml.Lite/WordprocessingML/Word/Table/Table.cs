@@ -20,11 +20,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         [XmlIgnore]
         private TableGrid grid;
 
+        [XmlIgnore]
+        private Guid documentId;
+
         /// <summary>
-        /// Document ID
+        /// Document ID, also set on the grid and the rows
         /// </summary>
         [XmlIgnore]
-        public Guid DocumentId { get; set; }
+        public Guid DocumentId { get { return documentId; } set { documentId = value; if (grid != null) grid.DocumentId = value; foreach (var row in Rows) row.DocumentId = value; } }
 
         /// <summary>
         /// Table properties

@@ -14,11 +14,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
     public class TableCell : XmlSerializable, IOfficeElement
     {
 
+        [XmlIgnore]
+        private Guid documentId;
+
         /// <summary>
-        /// Document ID
+        /// Document ID, also set on the tables and paragraphs
         /// </summary>
         [XmlIgnore]
-        public Guid DocumentId { get; set; }
+        public Guid DocumentId { get { return documentId; } set { documentId = value; foreach (var table in Tables) table.DocumentId = value; foreach (var paragraph in Paragraphs) paragraph.DocumentId = value; } }
 
         /// <summary>
         /// Cell Properties

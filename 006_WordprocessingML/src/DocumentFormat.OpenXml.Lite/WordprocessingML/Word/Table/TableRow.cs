@@ -16,11 +16,14 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
     [XmlRoot("tr", Namespace = "http://schemas.openxmlformats.org/wordprocessingml/2006/main")]
     public class TableRow : XmlSerializable, IOfficeElement
     {
+        [XmlIgnore]
+        private Guid documentId;
+
         /// <summary>
-        /// Document ID
+        /// Document ID, also set on the cells
         /// </summary>
         [XmlIgnore]
-        public Guid DocumentId { get; set; }
+        public Guid DocumentId { get { return documentId; } set { documentId = value; foreach (var cell in Cells) cell.DocumentId = value; } }
 
         /// <summary>
         /// Table Row Properties

@@ -142,10 +142,10 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.ParagraphProperties
             if (obj is BorderDefinition)
             {
                 Value = (obj as BorderDefinition).Value;
-                Color = (obj as BorderDefinition).Color;
+                color = (obj as BorderDefinition).color;
                 ThemeColor = (obj as BorderDefinition).ThemeColor;
-                ThemeColorTint = (obj as BorderDefinition).ThemeColorTint;
-                ThemeColorShade = (obj as BorderDefinition).ThemeColorShade;
+                themeColorTint = (obj as BorderDefinition).themeColorTint;
+                themeColorShade = (obj as BorderDefinition).themeColorShade;
                 Width = (obj as BorderDefinition).Width;
                 Space = (obj as BorderDefinition).Space;
                 Shadow = (obj as BorderDefinition).Shadow;

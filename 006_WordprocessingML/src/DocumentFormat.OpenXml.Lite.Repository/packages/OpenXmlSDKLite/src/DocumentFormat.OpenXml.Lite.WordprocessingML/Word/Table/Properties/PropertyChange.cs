@@ -62,7 +62,9 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
                 this.Id = (obj as PropertyChange).Id;
                 this.Date = (obj as PropertyChange).Date;
                 this.Author = (obj as PropertyChange).Author;
-                this.Properties = (obj as PropertyChange).Properties;
+                var properties = (obj as PropertyChange).Properties.ToList();
+                this.Properties.Clear();
+                this.Properties.AddRange(properties);
             }
         }
     }
