@@ -32,7 +32,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         /// <returns>The instance of Presentation that can be used for reading/writing/deleting/saving</returns>
         public static bool OpenPresentation(this DocumentManager manager, string path, out Presentation presentation)
         {
-            if (Path.GetExtension(path) != ".pptx")
+            if (!string.Equals(Path.GetExtension(path), ".pptx", StringComparison.OrdinalIgnoreCase))
             {
                 throw new OpenXmlException("Unknown OOXML file extension: '" + Path.GetExtension(path) + "'!");
             }
