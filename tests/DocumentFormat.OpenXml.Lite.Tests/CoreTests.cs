@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
 using DocumentFormat.OpenXml.Lite.Core.ContentType;
 using DocumentFormat.OpenXml.Lite.Core.DocumentFS;
 using DocumentFormat.OpenXml.Lite.Core.Office;
@@ -9,6 +11,7 @@ using DocumentFormat.OpenXml.Lite.Core.Office.VariantTypes;
 using DocumentFormat.OpenXml.Lite.Core.Relationship;
 using DocumentFormat.OpenXml.Lite.Core.Shared;
 using DocumentFormat.OpenXml.Lite.Shared;
+using DocumentFormat.OpenXml.Lite.Xml;
 using Xunit;
 using DocumentFormat.OpenXml.Lite.Core;
 using Directory = DocumentFormat.OpenXml.Lite.Core.DocumentFS.Directory;
@@ -40,6 +43,67 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal("media/image1.png", Directory.Combine(image, part.Parent));
             Assert.Equal("word/media/image1.png", Directory.Combine(part.Parent, "media/image1.png"));
             Assert.Equal("word/document.xml", Directory.Combine(rels.Parent, "../document.xml"));
+
+            // a moved file, and a moved directory with all it holds, are found at the new path
+            Assert.True(DocumentFS.Move(image.GetPath(), "/" + id + "/word/media/image2.png"));
+            Assert.False(DocumentFS.Exists("/" + id + "/word/media/image1.png"));
+            Assert.True(DocumentFS.Move("/" + id + "/word", "/" + id + "/doc"));
+            Assert.Same(part, DocumentFS.GetFile("/" + id + "/doc/document.xml"));
+            Assert.Equal("doc/media/image2.png", DocumentFS.GetFile("/" + id + "/doc/media/image2.png").GetXmlPath());
+        }
+
+        [XmlRoot("lists", Namespace = "urn:lists")]
+        public class SimpleLists : XmlSerializable
+        {
+            public SimpleLists()
+            {
+                this.Names = new XmlList<string>();
+                this.Sizes = new XmlList<int>();
+                this.Types = new XmlList<ST_VectorBaseType>();
+            }
+
+            [XmlArray("names", Namespace = "urn:lists")]
+            [XmlArrayItem("name", Namespace = "urn:lists")]
+            public XmlList<string> Names { get; set; }
+
+            [XmlArray("sizes", Namespace = "urn:lists")]
+            [XmlArrayItem("size", Namespace = "urn:lists")]
+            public XmlList<int> Sizes { get; set; }
+
+            [XmlArray("types", Namespace = "urn:lists")]
+            [XmlArrayItem("type", Namespace = "urn:lists")]
+            public XmlList<ST_VectorBaseType> Types { get; set; }
+        }
+
+        [Fact]
+        public void XmlArraysOfSimpleItemsAreWrittenAndReadBack()
+        {
+            var lists = new SimpleLists();
+            lists.Names.Add("Sheet1");
+            lists.Names.Add("Sheet2");
+            lists.Sizes.Add(12);
+            lists.Types.Add(ST_VectorBaseType.LPSTR);
+
+            var xml = new StringWriter();
+            using (XmlWriter writer = XmlWriter.Create(xml))
+            {
+                writer.WriteStartElement("lists", "urn:lists");
+                lists.WriteXml(writer);
+                writer.WriteEndElement();
+            }
+
+            Assert.Contains("<type>lpstr</type>", xml.ToString());
+
+            var back = new SimpleLists();
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml.ToString())))
+            {
+                reader.MoveToContent();
+                back.ReadXml(reader);
+            }
+
+            Assert.Equal(new[] { "Sheet1", "Sheet2" }, back.Names);
+            Assert.Equal(new[] { 12 }, back.Sizes);
+            Assert.Equal(new[] { ST_VectorBaseType.LPSTR }, back.Types);
         }
 
         [Fact]
@@ -102,6 +166,12 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(3, appBack.Pages.Value);
             Assert.False(appBack.ScaleCrop.Value);
             Assert.Equal("Sheet1", ((LPSTR)appBack.TitlesOfParts.Element.Elements.Single()).Value);
+
+            // a binary value compares with null like any other reference
+            var blob = new BinaryBlob { Value = "AQID" };
+            Assert.True(blob.Value != null);
+            Assert.False(blob.Value == null);
+            Assert.True(blob.Value == new Base64Binary("AQID"));
 
             var created = new DateTime(2026, 1, 2, 3, 4, 5, DateTimeKind.Utc);
             var core = new CoreProperties { Title = new SimpleElement<string>("Report"), Creator = new SimpleElement<string>("Ann"), Created = new W3CDTFDate(created) };

@@ -185,41 +185,41 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                             object obj = null;
 
-                            if (element.GetType().IsEnum)
+                            if (element.IsEnum)
                             {
-                                obj = r.Value.GetEnumeration(prop.PropertyType);
+                                obj = rarr.ReadString().GetEnumeration(element);
                             }
-                            else if (element.GetType() == typeof(byte))
+                            else if (element == typeof(byte))
                             {
-                                obj = byte.Parse(r.Value);
+                                obj = byte.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(int))
+                            else if (element == typeof(int))
                             {
-                                obj = int.Parse(r.Value);
+                                obj = int.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(uint))
+                            else if (element == typeof(uint))
                             {
-                                obj = uint.Parse(r.Value);
+                                obj = uint.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(double))
+                            else if (element == typeof(double))
                             {
-                                obj = double.Parse(r.Value);
+                                obj = double.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(long))
+                            else if (element == typeof(long))
                             {
-                                obj = long.Parse(r.Value);
+                                obj = long.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(string))
+                            else if (element == typeof(string))
                             {
-                                obj = r.Value;
+                                obj = rarr.ReadString();
                             }
-                            else if (element.GetType() == typeof(Guid))
+                            else if (element == typeof(Guid))
                             {
-                                obj = Guid.Parse(r.Value);
+                                obj = Guid.Parse(rarr.ReadString());
                             }
-                            else if (element.GetType() == typeof(DateTime))
+                            else if (element == typeof(DateTime))
                             {
-                                obj = DateTime.Parse(r.Value);
+                                obj = DateTime.Parse(rarr.ReadString());
                             }
                             else
                             {
@@ -606,7 +606,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                         }
                         else
                         {
-                            writer.WriteString(item.ToString());
+                            writer.WriteString(item is Enum ? (item as Enum).GetDescription() : item.ToString());
                         }
 
                         writer.WriteEndElement();

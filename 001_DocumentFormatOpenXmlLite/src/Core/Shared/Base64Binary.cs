@@ -73,12 +73,12 @@ namespace DocumentFormat.OpenXml.Lite.Core.Shared
 
     public static bool operator ==(Base64Binary b1, Base64Binary b2)
     {
-      return b1.value == b2.value;
+      return object.Equals(b1, b2);
     }
 
     public static bool operator !=(Base64Binary b1, Base64Binary b2)
     {
-      return b1.value != b2.value;
+      return !object.Equals(b1, b2);
     }
 
     public static Base64Binary operator +(Base64Binary b1, Base64Binary b2)

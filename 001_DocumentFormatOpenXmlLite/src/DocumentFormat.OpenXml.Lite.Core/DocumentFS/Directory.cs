@@ -158,7 +158,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
             {
                 if (this.files.Any(f => f.Name == name))
                 {
-                    throw new OpenXmlException("File already exists: " + Parent.GetPath() + name);
+                    throw new OpenXmlException("File already exists: " + GetPath() + name);
                 }
 
                 File file = new File(name, this, obj);
@@ -196,7 +196,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
             {
                 if (this.directories.Any(d => d.Name == name))
                 {
-                    throw new OpenXmlException("Directory already exists: " + Parent.GetPath() + name);
+                    throw new OpenXmlException("Directory already exists: " + GetPath() + name);
                 }
 
                 Directory directory = new Directory(name, this);
@@ -452,7 +452,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
             string sourcePath = target.GetPath();
             string destinationPath = relativeTo.GetPath();
 
-            for (int i = 0; i < destinationPath.Length; i++)
+            for (int i = 0; i < destinationPath.Length && i < sourcePath.Length; i++)
             {
                 if (sourcePath[i] != destinationPath[i])
                 {

@@ -50,7 +50,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
                 Directory sourceDir = GetDirectory(sourceDirectory);
                 Directory destinationDir = GetDirectory(destinationDirectory);
 
-                File file = sourceDir.GetFile(source);
+                File file = sourceDir.GetFile(sourceFile);
                 if (sourceDir.RemoveFile(sourceFile))
                 {
                     return destinationDir.CreateFile(destinationFile, file.Object) != null;
@@ -68,9 +68,13 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
                 Directory sourceDir = GetDirectory(string.Join("/", sourceDirs.Take(sourceDirs.Length - 1)));
                 Directory destinationDir = GetDirectory(string.Join("/", destinationDirs.Take(destinationDirs.Length - 1)));
 
+                Directory directory = sourceDir.GetDirectories().FirstOrDefault(d => d.Name == sourceDirs.Last());
                 if (sourceDir.RemoveDirectory(sourceDirs.Last()))
                 {
-                    return destinationDir.CreateDirectory(destinationDirs.Last()) != null;
+                    Directory moved = destinationDir.CreateDirectory(destinationDirs.Last());
+                    directory.GetFiles().ForEach(f => { f.Parent = moved; moved.GetFiles().Add(f); });
+                    directory.GetDirectories().ForEach(d => { d.Parent = moved; moved.GetDirectories().Add(d); });
+                    return true;
                 }
                 else
                 {
