@@ -78,6 +78,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
                 Assert.Equal("hello", sheet.Data[2][1].InlineRichText.Text.Value);
                 Assert.Equal(ST_CellType.InlineString, sheet.Data[2][1].CellType);
                 Assert.Equal("7.5", read.GetWorksheet("Second").Data[3][2].Value.Value);
+                Assert.Null(sheet.DrawingElement);
             }
         }
 
@@ -194,6 +195,9 @@ namespace DocumentFormat.OpenXml.Lite.Tests
                 table.AutoFilter = new AutoFilter { Reference = refs[t] };
                 table.TableStyleInfo = new TableStyleInfo { Name = "TableStyleMedium9", ShowRowStripes = true };
             }
+            Table last = wb.Tables.Last();
+            last.Deserialize(new MemoryStream(last.Serialize()));
+            Assert.Equal("rId2", last.RelationshipId);
 
             Workbook read = Reopen(wb);
             Assert.Equal(2u, read.Worksheets[0].TableParts.Count);

@@ -19,7 +19,7 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
         }
         public static bool OpenExcelDocument(this DocumentManager manager, string path, out Workbook workbook)
         {
-            if (Path.GetExtension(path) != ".xlsx")
+            if (!string.Equals(Path.GetExtension(path), ".xlsx", StringComparison.OrdinalIgnoreCase))
             {
                 throw new OpenXmlException("Unknown OOXML file extension: '" + Path.GetExtension(path) + "'!");
             }

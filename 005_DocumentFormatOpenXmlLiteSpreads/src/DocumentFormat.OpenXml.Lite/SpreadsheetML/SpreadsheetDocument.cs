@@ -199,7 +199,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
                 throw new System.NullReferenceException("Cannot find object!");
             }
 
-            string target = (file.Object as RelationshipManager).RelationshipTags.FirstOrDefault(r => r.Id == relationshipId).Target;
+            string target = (file.Object as RelationshipManager).RelationshipTags.FirstOrDefault(r => r.Id == relationshipId)?.Target;
             if (target == null || target == String.Empty)
             {
                 throw new System.NullReferenceException("Cannot find object!");

@@ -200,7 +200,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Table {
       Name = tableToCopy.Name;
       Published = tableToCopy.Published;
       Reference = tableToCopy.Reference;
-      RelationshipId = tableToCopy.RelationshipId;
+      RelationshipId = tableToCopy.RelationshipId ?? RelationshipId;
       SortState = tableToCopy.SortState;
       TableBorderFormatId = tableToCopy.TableBorderFormatId;
       TableColumns = tableToCopy.TableColumns;

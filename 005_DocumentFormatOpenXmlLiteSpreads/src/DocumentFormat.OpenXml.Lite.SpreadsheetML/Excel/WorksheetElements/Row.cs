@@ -149,7 +149,14 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
             if (obj is Row)
             {
                 Collapsed = (obj as Row).Collapsed;
-                Cells = (obj as Row).Cells;
+                XmlList<Cell> cells = new XmlList<Cell>();
+                foreach (Cell cell in (obj as Row).Cells)
+                {
+                    Cell copy = new Cell() { Parent = this };
+                    copy.Copy(cell);
+                    cells.Add(copy);
+                }
+                Cells = cells;
                 CustomFormat = (obj as Row).CustomFormat;
                 CustomHeight = (obj as Row).CustomHeight;
                 ExtList = (obj as Row).ExtList;

@@ -37,10 +37,11 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
             Row rowTemp = new Row();
             rowTemp.Index = index;
             Rows.Add(rowTemp);
+            Row[] order = Rows.ToArray();
             Rows.Sort(delegate(Row r1, Row r2)
             {
-                uint r1Index = r1.Index == null ? (uint)Rows.IndexOf(r1) : r1.Index.Value;
-                uint r2Index = r2.Index == null ? (uint)Rows.IndexOf(r2) : r2.Index.Value;
+                uint r1Index = r1.Index == null ? (uint)Array.IndexOf(order, r1) : r1.Index.Value;
+                uint r2Index = r2.Index == null ? (uint)Array.IndexOf(order, r2) : r2.Index.Value;
                 if (r1Index < r2Index) return -1;
                 else if (r1Index == r2Index)
                     return 0;

@@ -73,7 +73,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Base
       get
       {
         SpreadsheetDocument Document = DocumentManager.Instance.FindDocument(this.DocumentId) as SpreadsheetDocument;
-        return Document.FindElementFor<SpreadsheetML.Drawing.WorksheetDrawing>(this, this.Drawing.RelationshipId);
+        return this.Drawing == null ? null : Document.FindElementFor<SpreadsheetML.Drawing.WorksheetDrawing>(this, this.Drawing.RelationshipId);
       }
     }
     public SpreadsheetML.Drawing.WorksheetDrawing CreateDrawing()
