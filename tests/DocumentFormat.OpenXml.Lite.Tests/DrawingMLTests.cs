@@ -99,7 +99,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             {
                 Direction = new NullableValue<ST_BarDir>(ST_BarDir.Column),
                 Grouping = new NullableValue<ST_BarGrouping>(ST_BarGrouping.Clustered),
-                Axis1Id = new RequiredValue<uint>(10),
+                Axis1Id = new RequiredValue<uint>(3000000000),
                 Axis2Id = new RequiredValue<uint>(20),
             };
             bar.Series.Add(new BarSeries
@@ -113,7 +113,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var line = new LineChart
             {
                 Grouping = new NullableValue<ST_Grouping>(ST_Grouping.Standard),
-                Axis1Id = new RequiredValue<uint>(10),
+                Axis1Id = new RequiredValue<uint>(3000000000),
                 Axis2Id = new RequiredValue<uint>(20),
             };
             line.Series.Add(new LineSeries
@@ -131,7 +131,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             plot.Charts.Add(line);
             plot.Axes.Add(new CategoryAxis
             {
-                AxisId = new RequiredValue<int>(10),
+                AxisId = new RequiredValue<uint>(3000000000),
                 Scaling = new Scaling { Orientation = new NullableValue<ST_Orientation>(ST_Orientation.MinMax) },
                 AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Bottom),
                 CrossAxesId = new RequiredValue<uint>(20),
@@ -139,10 +139,10 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             });
             plot.Axes.Add(new ValueAxis
             {
-                AxisId = new RequiredValue<int>(20),
+                AxisId = new RequiredValue<uint>(20),
                 Scaling = new Scaling { Orientation = new NullableValue<ST_Orientation>(ST_Orientation.MinMax) },
                 AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Left),
-                CrossAxesId = new RequiredValue<uint>(10),
+                CrossAxesId = new RequiredValue<uint>(3000000000),
                 Crosses = new CrossesAt { Value = 2.5 },
             });
             var title = new RichText("Sales and cost", new RunProperties { Bold = true });
@@ -173,7 +173,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal("Sales and cost", ((Run)((RichText)back.Chart.Title.ChartText.Element).Paragraphs[0].Elements[0]).Text.Value);
             var readBar = (BarChart)back.Chart.PlotArea.Charts[0];
             var readLine = (LineChart)back.Chart.PlotArea.Charts[1];
-            Assert.Equal(new uint[] { 10, 20 }, new[] { readBar.Axis1Id.Value, readBar.Axis2Id.Value });
+            Assert.Equal(new uint[] { 3000000000, 20 }, new[] { readBar.Axis1Id.Value, readBar.Axis2Id.Value });
             Assert.Equal("Sales", SeriesName(readBar.Series[0].Text));
             Assert.Equal(new[] { "Q1", "Q2", "Q3" }, Categories(readBar.Series[0].CategoryAxisData.Element));
             Assert.Equal(new[] { "10", "20.5", "30" }, Values(readBar.Series[0].Value.Val));
@@ -181,6 +181,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(new[] { "5", "15", "25" }, Values(readLine.Series[0].Value.Val));
             Assert.Equal(ST_MarkerStyle.None, readLine.Series[0].Marker.Symbol.Value);
             Assert.Equal(ST_AxPos.Bottom, ((CategoryAxis)back.Chart.PlotArea.Axes[0]).AxisPosition.Value);
+            Assert.Equal(3000000000u, ((CategoryAxis)back.Chart.PlotArea.Axes[0]).AxisId.Value);
             Assert.Equal(2.5, ((CrossesAt)((ValueAxis)back.Chart.PlotArea.Axes[1]).Crosses).Value);
             Assert.Equal(ST_LegendPos.Right, back.Chart.Legend.Position.Value);
         }
@@ -239,7 +240,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var fonts = new FontScheme
             {
                 Name = "Test",
-                MajorFont = new FontElement { LatinFont = new Font { Typeface = "Liberation Sans" }, EastAsianFont = new Font { Typeface = "" }, ComplexScriptFont = new Font { Typeface = "" } },
+                MajorFont = new FontElement { LatinFont = new Font { Typeface = "Liberation Sans", Panose = "020B0604020202020204" }, EastAsianFont = new Font { Typeface = "" }, ComplexScriptFont = new Font { Typeface = "" } },
                 MinorFont = new FontElement { LatinFont = new Font { Typeface = "Liberation Serif" }, EastAsianFont = new Font { Typeface = "" }, ComplexScriptFont = new Font { Typeface = "" } },
             };
             fonts.MinorFont.Fonts.Add(new SupplementalFont { Script = "Jpan", Typeface = "MS Mincho" });
@@ -248,8 +249,11 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var format = new FormatScheme { Name = "Test" };
             format.FillStyles.Add(new SolidFill { ColorElement = new SchemeColor { Value = ST_SchemeColorVal.PlaceholderColor } });
             format.FillStyles.Add(new NoFill());
+            var blip = new Blip();
+            blip.Elements.Add(new HSL { Hue = 5400000, Saturation = 50000, Luminance = -25000 });
+            format.FillStyles.Add(new BlipFill { Blip = blip });
             format.LineStyles.Add(new Line { Width = 9525, LineFillProperty = new SolidFill { ColorElement = shaded } });
-            format.EffectStyles.Add(new EffectStyle { EffectProperty = new EffectList { OuterShadow = new OuterShadow { BlurRadius = 40000, ColorElement = new RbgColorHexVariant { Value = "000000" } } } });
+            format.EffectStyles.Add(new EffectStyle { EffectProperty = new EffectList { OuterShadow = new OuterShadow { BlurRadius = 40000, ColorElement = new RbgColorHexVariant { Value = "000000" } }, Reflection = new Reflection { BlurRadius = 6350, StartOpacity = 52000, EndPosition = 35000, Direction = 5400000, VerticalRatio = -100000, Alignment = ST_RectAlignment.BottomLeft, RotateWithShape = false } } });
             format.BackgroundFillStyles.Add(new SolidFill { ColorElement = new SchemeColor { Value = ST_SchemeColorVal.PlaceholderColor } });
             var theme = new Theme { Name = "Test Theme", Elements = new ThemeElements { ColorScheme = colors, FontScheme = fonts, FormatScheme = format } };
 
@@ -260,12 +264,19 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             Assert.Equal(ST_SystemColorVal.WindowText, ((SystemColorModel)back.Elements.ColorScheme.Dark1.ColorElement).ColorValue);
             Assert.Equal("800080", ((RbgColorHexVariant)back.Elements.ColorScheme.FollowedHyperlink.ColorElement).Value);
             Assert.Equal("Liberation Sans", back.Elements.FontScheme.MajorFont.LatinFont.Typeface);
+            Assert.Equal("020B0604020202020204", back.Elements.FontScheme.MajorFont.LatinFont.Panose);
             Assert.Equal("MS Mincho", back.Elements.FontScheme.MinorFont.Fonts.Single().Typeface);
             FormatScheme readFormat = back.Elements.FormatScheme;
-            Assert.Equal(new[] { typeof(SolidFill), typeof(NoFill) }, readFormat.FillStyles.Select(f => f.GetType()));
+            Assert.Equal(new[] { typeof(SolidFill), typeof(NoFill), typeof(BlipFill) }, readFormat.FillStyles.Select(f => f.GetType()));
+            var hsl = (HSL)((BlipFill)readFormat.FillStyles[2]).Blip.Elements.Single();
+            Assert.Equal((5400000u, 50000, -25000), (hsl.Hue.Value, hsl.Saturation.Value, hsl.Luminance.Value));
             var lineColor = (SchemeColor)((SolidFill)readFormat.LineStyles.Single().LineFillProperty).ColorElement;
             Assert.Equal(50000, ((Shade)lineColor.ColorElements.Single()).Value);
-            Assert.Equal(40000, ((EffectList)readFormat.EffectStyles.Single().EffectProperty).OuterShadow.BlurRadius);
+            var effects = (EffectList)readFormat.EffectStyles.Single().EffectProperty;
+            Assert.Equal(40000, effects.OuterShadow.BlurRadius);
+            Reflection reflection = effects.Reflection;
+            Assert.Equal((6350L, 52000, 35000, 5400000L, -100000), (reflection.BlurRadius.Value, reflection.StartOpacity.Value, reflection.EndPosition.Value, reflection.Direction.Value, reflection.VerticalRatio.Value));
+            Assert.Equal((ST_RectAlignment.BottomLeft, false), (reflection.Alignment.Value, reflection.RotateWithShape.Value));
             Assert.IsType<SolidFill>(readFormat.BackgroundFillStyles.Single());
         }
 
@@ -357,13 +368,19 @@ namespace DocumentFormat.OpenXml.Lite.Tests
         [Fact]
         public void CustomPathLineJoinAndDashDetailsReadBack()
         {
-            ShapeProperties shape = ReadChart(
-                "<c:spPr><a:custGeom><a:pathLst><a:path w=\"10\" h=\"20\"><a:moveTo><a:pt x=\"0\" y=\"0\"/></a:moveTo>"
+            ShapeProperties shape = ReadChart(ReadChart(
+                "<c:spPr><a:custGeom><a:ahLst><a:ahPolar gdRefR=\"adj1\" minR=\"0\" maxR=\"50000\" gdRefAng=\"adj2\" minAng=\"0\" maxAng=\"21599999\"><a:pos x=\"hc\" y=\"t\"/></a:ahPolar></a:ahLst>"
+                + "<a:cxnLst><a:cxn ang=\"3cd4\"><a:pos x=\"hc\" y=\"t\"/></a:cxn><a:cxn ang=\"0\"><a:pos x=\"r\" y=\"vc\"/></a:cxn></a:cxnLst><a:pathLst><a:path w=\"10\" h=\"20\"><a:moveTo><a:pt x=\"0\" y=\"0\"/></a:moveTo>"
                 + "<a:cubicBezTo><a:pt x=\"1\" y=\"2\"/><a:pt x=\"3\" y=\"4\"/><a:pt x=\"5\" y=\"6\"/></a:cubicBezTo>"
                 + "<a:arcTo wR=\"7\" hR=\"8\" stAng=\"0\" swAng=\"90\"/><a:close/></a:path></a:pathLst></a:custGeom>"
-                + "<a:ln><a:custDash><a:ds d=\"100\" sp=\"50\"/><a:ds d=\"300\" sp=\"50\"/></a:custDash><a:miter lim=\"800000\"/></a:ln></c:spPr>").ShapeProperties;
+                + "<a:ln><a:custDash><a:ds d=\"100\" sp=\"50\"/><a:ds d=\"300\" sp=\"50\"/></a:custDash><a:miter lim=\"800000\"/></a:ln></c:spPr>").Serialize()).ShapeProperties;
 
-            ShapePath path = ((CustomGeometry)shape.Geometry).ShapePaths.Paths.Single();
+            var geometry = (CustomGeometry)shape.Geometry;
+            var polar = (PolarAdjustHandle)geometry.AdjustHandleList.Handles.Single();
+            Assert.Equal(("adj1", "50000", "adj2", "21599999", "t"), (polar.RadialAdjustmentGuide, polar.MaximalRadialAdjustment, polar.AngleAdjustmentGuide, polar.MaximalAngleAdjustment, polar.Position.YCoordinate));
+            Assert.Equal(new[] { "3cd4", "0" }, geometry.ShpaeConnectionSites.Sites.Select(c => c.Angle));
+            Assert.Equal("r", geometry.ShpaeConnectionSites.Sites[1].Position.XCoordinate);
+            ShapePath path = geometry.ShapePaths.Paths.Single();
             Assert.Equal(20, path.Height);
             Assert.Equal(new[] { typeof(MovePathTo), typeof(DrawCubicBezierCurveTo), typeof(DrawArcTo), typeof(CloseShapePath) }, path.Elements.Select(e => e.GetType()));
             Assert.Equal(new[] { "1", "3", "5" }, ((DrawCubicBezierCurveTo)path.Elements[1]).Point.Select(p => p.X));

@@ -65,8 +65,8 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var plot = new PlotArea { Layout = new Layout() };
             plot.Charts.Add(bar);
             var scaling = new DocumentFormat.OpenXml.Lite.DrawingML.Transformation.Scaling { Orientation = new NullableValue<ST_Orientation>(ST_Orientation.MinMax) };
-            plot.Axes.Add(new CategoryAxis { AxisId = new RequiredValue<int>(1), Scaling = scaling, AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Bottom), CrossAxesId = new RequiredValue<uint>(2) });
-            plot.Axes.Add(new ValueAxis { AxisId = new RequiredValue<int>(2), Scaling = scaling, AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Left), CrossAxesId = new RequiredValue<uint>(1) });
+            plot.Axes.Add(new CategoryAxis { AxisId = new RequiredValue<uint>(1), Scaling = scaling, AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Bottom), CrossAxesId = new RequiredValue<uint>(2) });
+            plot.Axes.Add(new ValueAxis { AxisId = new RequiredValue<uint>(2), Scaling = scaling, AxisPosition = new RequiredValue<ST_AxPos>(ST_AxPos.Left), CrossAxesId = new RequiredValue<uint>(1) });
             return new ChartSpace { Chart = new Chart { PlotArea = plot } };
         }
 

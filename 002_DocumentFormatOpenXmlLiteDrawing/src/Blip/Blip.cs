@@ -118,11 +118,11 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
 
         [OptionalAttribute]
         [XmlAttribute("sat", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public bool? Saturation { get; set; }
+        public int? Saturation { get; set; }
 
         [OptionalAttribute]
         [XmlAttribute("lum", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public bool? Luminance { get; set; }
+        public int? Luminance { get; set; }
     }
 
     [XmlRoot("lum", Namespace=Constants.Main)]

@@ -23,9 +23,9 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Font
             }
             set
             {
-                if (value != null && ((value.Length != 10) || (!Helpers.ParseHexadecimalValue(value))))
+                if (value != null && ((value.Length != 20) || (!Helpers.ParseHexadecimalValue(value))))
                 {
-                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 10!");
+                    throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 20!");
                 }
                 color = value;
             }

@@ -22,8 +22,8 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
             get => color;
             set
             {
-                if (value == null || (value.Length == 10 && !Helpers.ParseHexadecimalValue(value)))
-                    throw new ArgumentException($"String: {value}is not a valid hexadecimal string or length is not 10!");
+                if (value != null && (value.Length != 20 || !Helpers.ParseHexadecimalValue(value)))
+                    throw new ArgumentException($"String: {value}is not a valid hexadecimal string or length is not 20!");
 
                 color = value;
             }

@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Xml.Schema;
 using System.Xml.Serialization;
 
 using DocumentFormat.OpenXml.Lite.Xml;
@@ -10,59 +11,59 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Visual
      public class Reflection : XmlSerializable
      {
           [OptionalAttribute]
-          [XmlElement("blurRad", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("blurRad", Form = XmlSchemaForm.Qualified)]
           public long? BlurRadius { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("stA", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("stA", Form = XmlSchemaForm.Qualified)]
           public int? StartOpacity { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("stPos", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("stPos", Form = XmlSchemaForm.Qualified)]
           public int? StartPosition { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("endA", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("endA", Form = XmlSchemaForm.Qualified)]
           public int? EndAlpha { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("endPos", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("endPos", Form = XmlSchemaForm.Qualified)]
           public int? EndPosition { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("dist", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("dist", Form = XmlSchemaForm.Qualified)]
           public int? Distance { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("dir", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("dir", Form = XmlSchemaForm.Qualified)]
           public long? Direction { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("fadeDir", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("fadeDir", Form = XmlSchemaForm.Qualified)]
           public int? FadeDirection { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("sx", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("sx", Form = XmlSchemaForm.Qualified)]
           public int? HorizontalRatio { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("sy", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("sy", Form = XmlSchemaForm.Qualified)]
           public int? VerticalRatio { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("kx", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("kx", Form = XmlSchemaForm.Qualified)]
           public int? HorizontalSkew { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("ky", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("ky", Form = XmlSchemaForm.Qualified)]
           public int? VerticalSkew { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("algn", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("algn", Form = XmlSchemaForm.Qualified)]
           public ST_RectAlignment? Alignment { get; set; }
 
           [OptionalAttribute]
-          [XmlElement("rotWithShape", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/main")]
+          [XmlAttribute("rotWithShape", Form = XmlSchemaForm.Qualified)]
           public bool? RotateWithShape { get; set; }
      }
 }

@@ -20,7 +20,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Axes
         /// Gets or sets the axis id
         /// </summary>
         [XmlElement("axId", Namespace = Constants.Chart)]
-        public RequiredValue<int> AxisId { get; set; }
+        public RequiredValue<uint> AxisId { get; set; }
 
         /// <summary>
         /// Gets or sets the scaling

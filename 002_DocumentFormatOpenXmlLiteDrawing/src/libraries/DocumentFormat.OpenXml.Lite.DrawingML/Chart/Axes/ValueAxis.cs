@@ -14,7 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Axes
     public class ValueAxis : XmlSerializable, IAxis
     {
         [XmlElement("axId", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
-        public RequiredValue<int> AxisId { get; set; }
+        public RequiredValue<uint> AxisId { get; set; }
 
         [XmlElement("scaling", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public Scaling Scaling { get; set; }

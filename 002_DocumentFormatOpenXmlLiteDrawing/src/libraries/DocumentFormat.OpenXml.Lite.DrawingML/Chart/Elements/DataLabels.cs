@@ -76,6 +76,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Elements
         [XmlElement("leaderLines", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public LineBar LeaderLines { get; set; }
 
+        [Optional]
         [XmlElement("extLst", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public ExtensionList ExtensionList { get; set; }
     }
