@@ -370,7 +370,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
         {
             ShapeProperties shape = ReadChart(ReadChart(
                 "<c:spPr><a:custGeom><a:ahLst><a:ahPolar gdRefR=\"adj1\" minR=\"0\" maxR=\"50000\" gdRefAng=\"adj2\" minAng=\"0\" maxAng=\"21599999\"><a:pos x=\"hc\" y=\"t\"/></a:ahPolar></a:ahLst>"
-                + "<a:cxnLst><a:cxn ang=\"3cd4\"><a:pos x=\"hc\" y=\"t\"/></a:cxn><a:cxn ang=\"0\"><a:pos x=\"r\" y=\"vc\"/></a:cxn></a:cxnLst><a:pathLst><a:path w=\"10\" h=\"20\"><a:moveTo><a:pt x=\"0\" y=\"0\"/></a:moveTo>"
+                + "<a:cxnLst><a:cxn ang=\"3cd4\"><a:pos x=\"hc\" y=\"t\"/></a:cxn><a:cxn ang=\"0\"><a:pos x=\"r\" y=\"vc\"/></a:cxn></a:cxnLst><a:rect l=\"l\" t=\"t\" r=\"r\" b=\"b\"/><a:pathLst><a:path w=\"10\" h=\"20\"><a:moveTo><a:pt x=\"0\" y=\"0\"/></a:moveTo>"
                 + "<a:cubicBezTo><a:pt x=\"1\" y=\"2\"/><a:pt x=\"3\" y=\"4\"/><a:pt x=\"5\" y=\"6\"/></a:cubicBezTo>"
                 + "<a:arcTo wR=\"7\" hR=\"8\" stAng=\"0\" swAng=\"90\"/><a:close/></a:path></a:pathLst></a:custGeom>"
                 + "<a:ln><a:custDash><a:ds d=\"100\" sp=\"50\"/><a:ds d=\"300\" sp=\"50\"/></a:custDash><a:miter lim=\"800000\"/></a:ln></c:spPr>").Serialize()).ShapeProperties;
@@ -379,7 +379,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var polar = (PolarAdjustHandle)geometry.AdjustHandleList.Handles.Single();
             Assert.Equal(("adj1", "50000", "adj2", "21599999", "t"), (polar.RadialAdjustmentGuide, polar.MaximalRadialAdjustment, polar.AngleAdjustmentGuide, polar.MaximalAngleAdjustment, polar.Position.YCoordinate));
             Assert.Equal(new[] { "3cd4", "0" }, geometry.ShpaeConnectionSites.Sites.Select(c => c.Angle));
-            Assert.Equal("r", geometry.ShpaeConnectionSites.Sites[1].Position.XCoordinate);
+            Assert.Equal(("r", "b"), (geometry.ShpaeConnectionSites.Sites[1].Position.XCoordinate, geometry.TextRectangle.Bottom));
             ShapePath path = geometry.ShapePaths.Paths.Single();
             Assert.Equal(20, path.Height);
             Assert.Equal(new[] { typeof(MovePathTo), typeof(DrawCubicBezierCurveTo), typeof(DrawArcTo), typeof(CloseShapePath) }, path.Elements.Select(e => e.GetType()));

@@ -26,10 +26,27 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
 
 		[Optional]
 		[XmlElement(ElementName = "rect", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
-		public Rectangle TextRectangle { get; set; }
+		public GeometryRectangle TextRectangle { get; set; }
 
 		[XmlElement(ElementName = "pathLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		[Optional]
 		public ShapePaths ShapePaths { get; set; }
+	}  // class
+
+	// the text rectangle of a custom geometry takes guide names as well as coordinates
+	[XmlRoot(ElementName = "rect", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
+	public class GeometryRectangle : XmlSerializable
+	{
+		[XmlAttribute(AttributeName = "l", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+		public string Left { get; set; }
+
+		[XmlAttribute(AttributeName = "t", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+		public string Top { get; set; }
+
+		[XmlAttribute(AttributeName = "r", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+		public string Right { get; set; }
+
+		[XmlAttribute(AttributeName = "b", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+		public string Bottom { get; set; }
 	}  // class
 }  // namespace
