@@ -22,7 +22,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
             get => color;
             set
             {
-                if (value != null && (value.Length != 20 || !Helpers.ParseHexadecimalValue(value)))
+                if (value == null || value.Length != 20 || !Helpers.ParseHexadecimalValue(value))
                     throw new ArgumentException($"String: {value}is not a valid hexadecimal string or length is not 20!");
 
                 color = value;
