@@ -123,7 +123,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
             {
                 ImageType type = ImageType.None;
 
-                switch (Path.GetExtension(file).TrimStart('.').ToLowerInvariant())
+                switch (file.Split('.').Last().ToLowerInvariant())
                 {
                     case "bmp":
                         type = ImageType.BMP;

@@ -125,7 +125,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
 
                 var type = Shared.ImageType.None;
 
-                switch (Path.GetExtension(file).TrimStart('.').ToLowerInvariant())
+                switch (file.Split(new char[] { '.' }).Last().ToLowerInvariant())
                 {
                     case "bmp":
                         type = Shared.ImageType.BMP;

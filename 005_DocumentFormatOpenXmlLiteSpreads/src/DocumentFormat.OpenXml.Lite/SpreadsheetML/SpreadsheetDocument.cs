@@ -134,7 +134,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             {
                 ImageType imageType = ImageType.None;
                 string[] nameSplitted = file.Split('.');
-                switch (nameSplitted[nameSplitted.Length - 1].ToLowerInvariant())
+                switch (nameSplitted.Last().ToLowerInvariant())
                 {
                     case "bmp":
                         imageType = ImageType.BMP;
