@@ -127,11 +127,11 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                             continue;
                         }
 
-                        var rarr = r.ReadSubtree();
+                        var arrayReader = r.ReadSubtree();
 
-                        while (rarr.Read())
+                        while (arrayReader.Read())
                         {
-                            if (rarr.NodeType == XmlNodeType.Whitespace || rarr.NodeType == XmlNodeType.EndElement)
+                            if (arrayReader.NodeType == XmlNodeType.Whitespace || arrayReader.NodeType == XmlNodeType.EndElement)
                             {
                                 continue;
                             }
@@ -152,11 +152,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                                 foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
                                 {
-                                    var ass = assembly;
-
-                                    if (ass.FullName.StartsWith("DocumentFormat"))
+                                    if (assembly.FullName.StartsWith("DocumentFormat"))
                                     {
-                                        type = ass.GetTypes().Where(t => t.GetInterfaces().Contains(element)).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == rarr.LocalName);
+                                        type = assembly.GetTypes().Where(t => t.GetInterfaces().Contains(element)).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == arrayReader.LocalName);
 
                                         if (type != null)
                                         {
@@ -178,7 +176,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                                 idName = ((XmlRootAttribute)element.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName;
                             }
 
-                            if (idName != rarr.LocalName)
+                            if (idName != arrayReader.LocalName)
                             {
                                 continue;
                             }
@@ -187,39 +185,39 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                             if (element.IsEnum)
                             {
-                                obj = rarr.ReadString().GetEnumeration(element);
+                                obj = arrayReader.ReadString().GetEnumeration(element);
                             }
                             else if (element == typeof(byte))
                             {
-                                obj = byte.Parse(rarr.ReadString());
+                                obj = byte.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(int))
                             {
-                                obj = int.Parse(rarr.ReadString());
+                                obj = int.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(uint))
                             {
-                                obj = uint.Parse(rarr.ReadString());
+                                obj = uint.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(double))
                             {
-                                obj = double.Parse(rarr.ReadString());
+                                obj = double.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(long))
                             {
-                                obj = long.Parse(rarr.ReadString());
+                                obj = long.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(string))
                             {
-                                obj = rarr.ReadString();
+                                obj = arrayReader.ReadString();
                             }
                             else if (element == typeof(Guid))
                             {
-                                obj = Guid.Parse(rarr.ReadString());
+                                obj = Guid.Parse(arrayReader.ReadString());
                             }
                             else if (element == typeof(DateTime))
                             {
-                                obj = DateTime.Parse(rarr.ReadString());
+                                obj = DateTime.Parse(arrayReader.ReadString());
                             }
                             else
                             {
@@ -227,7 +225,7 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                                 if (obj is IXmlSerializable)
                                 {
-                                    ((IXmlSerializable)obj).ReadXml(rarr);
+                                    ((IXmlSerializable)obj).ReadXml(arrayReader);
                                 }
                             }
 
@@ -261,11 +259,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                                 foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
                                 {
-                                    var ass = assembly;
-                                    
-                                    if (ass.FullName.StartsWith("DocumentFormat"))
+                                    if (assembly.FullName.StartsWith("DocumentFormat"))
                                     {
-                                        type = ass.GetTypes().Where(t => t.GetInterfaces().Contains(xmlList.GetType().GetGenericArguments()[0])).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == r.LocalName);
+                                        type = assembly.GetTypes().Where(t => t.GetInterfaces().Contains(xmlList.GetType().GetGenericArguments()[0])).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == r.LocalName);
 
                                         if (type != null)
                                         {
@@ -298,11 +294,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                                         {
                                             foreach (var child in (ICollection)xmlList)
                                             {
-                                                var thechild = child;
-
-                                                if (thechild is IOfficeElement)
+                                                if (child is IOfficeElement)
                                                 {
-                                                    ((IOfficeElement)thechild).DocumentId = ((IOfficeElement)this).DocumentId;
+                                                    ((IOfficeElement)child).DocumentId = ((IOfficeElement)this).DocumentId;
                                                 }
                                             }
                                         }
@@ -342,11 +336,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                                 {
                                     foreach (var child in (ICollection)xmlList)
                                     {
-                                        var thechild = child;
-
-                                        if (thechild is IOfficeElement)
+                                        if (child is IOfficeElement)
                                         {
-                                            ((IOfficeElement)thechild).DocumentId = ((IOfficeElement)this).DocumentId;
+                                            ((IOfficeElement)child).DocumentId = ((IOfficeElement)this).DocumentId;
                                         }
                                     }
                                 }
@@ -369,11 +361,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                                 foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
                                 {
-                                    var ass = assembly;
-
-                                    if (ass.FullName.StartsWith("DocumentFormat"))
+                                    if (assembly.FullName.StartsWith("DocumentFormat"))
                                     {
-                                        type = ass.GetTypes().Where(t => t.GetInterfaces().Contains(prop.PropertyType)).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == reader.LocalName);
+                                        type = assembly.GetTypes().Where(t => t.GetInterfaces().Contains(prop.PropertyType)).FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 && ((XmlRootAttribute)f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0]).ElementName == reader.LocalName);
 
                                         if (type != null)
                                         {
@@ -591,9 +581,9 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                         if (arrayItem.ElementName == string.Empty)
                         {
-                            var clsType = (XmlRootAttribute)item.GetType().GetCustomAttributes(typeof(XmlRootAttribute), false)[0];
+                            var rootAttribute = (XmlRootAttribute)item.GetType().GetCustomAttributes(typeof(XmlRootAttribute), false)[0];
 
-                            writer.WriteStartElement(clsType.ElementName, clsType.Namespace);
+                            writer.WriteStartElement(rootAttribute.ElementName, rootAttribute.Namespace);
                         }
                         else
                         {
@@ -645,13 +635,13 @@ namespace DocumentFormat.OpenXml.Lite.Xml
 
                         if (elemName == null || elemName == string.Empty)
                         {
-                            var fakeAttr = val.GetType().GetCustomAttributes(typeof(XmlRootAttribute), false);
+                            var rootAttributes = val.GetType().GetCustomAttributes(typeof(XmlRootAttribute), false);
 
-                            elemName = ((XmlRootAttribute)fakeAttr[0]).ElementName;
+                            elemName = ((XmlRootAttribute)rootAttributes[0]).ElementName;
 
                             if (elemAttr.Namespace == null || elemAttr.Namespace == string.Empty)
                             {
-                                elemAttr.Namespace = ((XmlRootAttribute)fakeAttr[0]).Namespace;
+                                elemAttr.Namespace = ((XmlRootAttribute)rootAttributes[0]).Namespace;
                             }
                         }
 
