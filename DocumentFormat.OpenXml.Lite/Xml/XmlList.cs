@@ -83,25 +83,25 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                 
                 if (typeof(T).IsInterface)
                 {
-                    Type x = null;
+                    Type type = null;
 
-                    foreach (System.Reflection.Assembly query in AppDomain.CurrentDomain.GetAssemblies())
+                    foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                     {
-                        if (query.FullName.StartsWith("DocumentFormat"))
+                        if (assembly.FullName.StartsWith("DocumentFormat"))
                         {
-                            x = query.GetTypes()
+                            type = assembly.GetTypes()
                                 .Where(t => t.GetInterfaces().Contains(typeof(T)))
                                 .FirstOrDefault(f => f.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0 &&
                                     (f.GetCustomAttributes(typeof(XmlRootAttribute), false)[0] as XmlRootAttribute).ElementName == reader.LocalName);
                             
-                            if (x != null)
+                            if (type != null)
                                 break;
                         }
                     }
 
-                    if (x != null)
+                    if (type != null)
                     {
-                        obj = Activator.CreateInstance(x);
+                        obj = Activator.CreateInstance(type);
                         if (obj is XmlSerializable)
                         {
                             (obj as XmlSerializable).ReadXml(subtree);
@@ -157,12 +157,12 @@ namespace DocumentFormat.OpenXml.Lite.Xml
                 else
                 {
                     var current = XmlSerializationContext.Instance.Trace.Last.Value;
-                    PropertyInfo prop = current.GetType().GetProperties().FirstOrDefault(p => p.GetValue(current, new object[] { }) == (object)this);
+                    PropertyInfo prop = current.GetType().GetProperties().FirstOrDefault(p => p.GetValue(current, new object[] { }) == this);
                     XmlElementAttribute xmlElementAttribute = (prop.GetCustomAttributes(typeof(XmlElementAttribute), false)[0]) as XmlElementAttribute;
                     writer.WriteStartElement(xmlElementAttribute.ElementName, xmlElementAttribute.Namespace);
                 }
 
-                ((object)obj as XmlSerializable).WriteXml(writer);
+                (obj as XmlSerializable).WriteXml(writer);
                 
                 writer.WriteEndElement();
             }
