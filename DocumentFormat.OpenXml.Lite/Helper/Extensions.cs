@@ -57,10 +57,10 @@ namespace DocumentFormat.OpenXml.Lite.Helper
                     break;
                 }
 
-                Type tmp = _type.IsGenericType ? _type.GetGenericTypeDefinition() : _type;
+                Type definition = _type.IsGenericType ? _type.GetGenericTypeDefinition() : _type;
 
                 // Found the type
-                if (parent == tmp)
+                if (parent == definition)
                 {
                     return true;
                 }

@@ -38,11 +38,11 @@ namespace DocumentFormat.OpenXml.Lite.Shared
 
     public void Deserialize(Stream content)
     {
-      long p = 0;
+      long position = 0;
 
       if (content.CanSeek)
       {
-        p = content.Position;
+        position = content.Position;
         content.Position = 0;
       }
 
@@ -86,7 +86,7 @@ namespace DocumentFormat.OpenXml.Lite.Shared
       finally
       {
         if (content.CanSeek)
-          content.Position = p;
+          content.Position = position;
       }
     }
     #endregion

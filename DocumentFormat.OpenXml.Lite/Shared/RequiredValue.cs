@@ -17,7 +17,7 @@ namespace DocumentFormat.OpenXml.Lite.Shared
     /// </remarks>
     public class RequiredValue<T> : XmlSerializable
     {
-        private T el;
+        private T value;
 
         /// <summary>
         /// Property that will be serialized.
@@ -27,11 +27,11 @@ namespace DocumentFormat.OpenXml.Lite.Shared
         {
             get
             {
-                return el;
+                return value;
             }
             set
             {
-                el = value;
+                this.value = value;
             }
         }
 

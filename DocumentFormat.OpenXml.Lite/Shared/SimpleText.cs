@@ -19,8 +19,8 @@ namespace DocumentFormat.OpenXml.Lite.Shared
     /// </remarks>
     public class SimpleText : XmlSerializable
     {
-        string sp;
-        string tx;
+        string space;
+        string text;
 
         /// <summary>
         /// Attribute serialized in string.
@@ -31,11 +31,11 @@ namespace DocumentFormat.OpenXml.Lite.Shared
         {
             get
             {
-                return sp;
+                return space;
             }
             set
             {
-                sp = value;
+                space = value;
             }
         }
 
@@ -47,11 +47,11 @@ namespace DocumentFormat.OpenXml.Lite.Shared
         {
             get
             {
-                return tx;
+                return text;
             }
             set
             {
-                tx = value;
+                text = value;
             }
         }
 

@@ -113,12 +113,12 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
         /// Constructor.
         /// </summary>
         /// <param name="name">Name.</param>
-        /// <param name="directoy">Directory.</param>
+        /// <param name="directory">Directory.</param>
         /// <param name="obj">Object.</param>
-        public File(string name, Directory directoy, ISerializable obj)
+        public File(string name, Directory directory, ISerializable obj)
             : this(name, obj)
         {
-            this.Parent = directoy;
+            this.Parent = directory;
         }
 
         /// <summary>

@@ -119,20 +119,20 @@ namespace DocumentFormat.OpenXml.Lite.Core.Relationship
       XmlSerializer serializer = new XmlSerializer(GetType(), URI.Relationships.GetDescription());
       XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
 
-      RelationshipManager obj;
+      RelationshipManager manager;
       using (XmlReader xmlReader = XmlReader.Create(content, settings))
       {
-        obj = serializer.Deserialize(xmlReader) as RelationshipManager;
+        manager = serializer.Deserialize(xmlReader) as RelationshipManager;
       }
 
-      RelationshipTags = obj.RelationshipTags;
+      RelationshipTags = manager.RelationshipTags;
 
       var supportedTags = from e in ((RelationshipURI[])Enum.GetValues(typeof(RelationshipURI))) select e.GetDescription();
 
       RelationshipTags.Where(t => !supportedTags.Contains(t.Type)).ToList().ForEach(t => RelationshipTags.Remove(t));
 
       int number;
-      nextId = obj.RelationshipTags.Select(t => t.Id != null && t.Id.StartsWith("rId") && int.TryParse(t.Id.Substring(3), out number) ? number : 0).DefaultIfEmpty(0).Max() + 1;
+      nextId = manager.RelationshipTags.Select(t => t.Id != null && t.Id.StartsWith("rId") && int.TryParse(t.Id.Substring(3), out number) ? number : 0).DefaultIfEmpty(0).Max() + 1;
     }
   }
 }
