@@ -479,11 +479,11 @@ namespace DocumentFormat.OpenXml.Lite.Core.DocumentFS
             }
 
             string newPath = string.Empty;
-            Directory tmp = relativeTo;
-            while (tmp != current)
+            Directory ancestor = relativeTo;
+            while (ancestor != current)
             {
                 newPath += "../";
-                tmp = tmp.Parent;
+                ancestor = ancestor.Parent;
             }
 
             newPath += target.GetPath().Replace(common, "");

@@ -33,8 +33,8 @@ namespace DocumentFormat.OpenXml.Lite.Core.Shared
         throw new ArgumentException("Invalid base64Binary format (unknown character(s))!");
 
       // '=' should only be present in the end - no other position in the string
-      char[] forbiddenTwoPad = new char[]{'A','Q','g','w'};
-      char[] forbiddenOnePad = new char[]{'A','E','I','M', 'Q', 'U', 'Y', 'c', 'g','k','o','s','w','0','4','8'};
+      char[] allowedBeforeTwoPad = new char[]{'A','Q','g','w'};
+      char[] allowedBeforeOnePad = new char[]{'A','E','I','M', 'Q', 'U', 'Y', 'c', 'g','k','o','s','w','0','4','8'};
 
       if(value.IndexOf("=") != -1 && value.IndexOf("=") < value.Length - 2)
         throw new ArgumentException("Invalid base64Binary format (wrong '=' position)!");
@@ -42,12 +42,12 @@ namespace DocumentFormat.OpenXml.Lite.Core.Shared
       if (value.IndexOf("=") != -1 && value.IndexOf("=") == value.Length - 2 && value[value.Length - 1] != '=')
         throw new ArgumentException("Invalid base64Binary format (wrong '=' position)!");
 
-      if (value.EndsWith("==") && !forbiddenTwoPad.Contains(value[value.Length - 3]))
+      if (value.EndsWith("==") && !allowedBeforeTwoPad.Contains(value[value.Length - 3]))
       {
         throw new ArgumentException("Invalid base64Binary format ('" + value[value.Length - 3] + "' is not allowed at the end)!");
       }
       
-      if (!value.EndsWith("==") && value.EndsWith("=") && !forbiddenOnePad.Contains(value[value.Length - 2]))
+      if (!value.EndsWith("==") && value.EndsWith("=") && !allowedBeforeOnePad.Contains(value[value.Length - 2]))
       {
         throw new ArgumentException("Invalid base64Binary format ('" + value[value.Length - 2] + "' is not allowed at the end)!");
       }
