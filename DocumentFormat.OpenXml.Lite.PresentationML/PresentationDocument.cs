@@ -313,11 +313,11 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             ctManager.CreateOverride(ContentType.SlideLayout, file);
 
-            Core.DocumentFS.File mLFile = sandBox.GetFilesRecursive().FirstOrDefault(f => f.Object == master);
+            Core.DocumentFS.File masterFile = sandBox.GetFilesRecursive().FirstOrDefault(f => f.Object == master);
 
-            if (mLFile == null) throw new OpenXmlException("Invalid slide master!");
+            if (masterFile == null) throw new OpenXmlException("Invalid slide master!");
 
-            string relPath = mLFile.Parent.GetXmlPath() + "_rels/" + mLFile.Name + ".rels";
+            string relPath = masterFile.Parent.GetXmlPath() + "_rels/" + masterFile.Name + ".rels";
 
             if (!sandBox.ExistsFile(relPath))
             {
@@ -326,7 +326,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             RelationshipManager rel = sandBox.GetFile(relPath).Object as RelationshipManager;
 
-            int id = rel.CreateRelationship(RelationshipURI.SlideLayout, file, mLFile.Parent);
+            int id = rel.CreateRelationship(RelationshipURI.SlideLayout, file, masterFile.Parent);
 
             master.SlideLayoutIds.Add(new SimpleIdElement()
             {
@@ -336,7 +336,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             RelationshipManager rManager = new RelationshipManager();
 
-            rManager.CreateRelationship(RelationshipURI.SlideMaster, mLFile, file.Parent);
+            rManager.CreateRelationship(RelationshipURI.SlideMaster, masterFile, file.Parent);
 
             this.RelationshipManagers.Add(rManager);
 
@@ -371,11 +371,11 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
                 presentation_rels.CreateRelationship(RelationshipURI.Theme, file, sandBox.GetDirectory("ppt"));
             }
 
-            Core.DocumentFS.File mLFile = sandBox.GetFilesRecursive().FirstOrDefault(f => f.Object == master);
+            Core.DocumentFS.File masterFile = sandBox.GetFilesRecursive().FirstOrDefault(f => f.Object == master);
 
-            if (mLFile == null) throw new OpenXmlException("Invalid slide master!");
+            if (masterFile == null) throw new OpenXmlException("Invalid slide master!");
 
-            string relPath = mLFile.Parent.GetXmlPath() + "_rels/" + mLFile.Name + ".rels";
+            string relPath = masterFile.Parent.GetXmlPath() + "_rels/" + masterFile.Name + ".rels";
 
             if (!sandBox.ExistsFile(relPath))
             {
@@ -384,7 +384,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             RelationshipManager rel = sandBox.GetFile(relPath).Object as RelationshipManager;
 
-            rel.CreateRelationship(RelationshipURI.Theme, file, mLFile.Parent);
+            rel.CreateRelationship(RelationshipURI.Theme, file, masterFile.Parent);
 
             return theme;
         }

@@ -14,7 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML.Drawing
 
         [XmlAttribute("useBgFill", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
-        public bool? UseBackfroundFill
+        public bool? UseBackgroundFill
         {
             get { return useBgFill; }
             set { useBgFill = value; }
