@@ -200,7 +200,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             RelationshipManager rManager = new RelationshipManager();
 
-            Core.DocumentFS.File file = doc_rels.CreateFile(".rels", rManager);
+            doc_rels.CreateFile(".rels", rManager);
 
             rManager.CreateRelationship(RelationshipURI.OfficeDocument, presentation);
 
@@ -208,7 +208,7 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML
 
             this.ContentTypeManager = new ContentTypeManager();
 
-            Core.DocumentFS.File content = dir.CreateFile("[Content_Types].xml", this.ContentTypeManager);
+            dir.CreateFile("[Content_Types].xml", this.ContentTypeManager);
 
             this.ContentTypeManager.CreateDefault(ContentType.Xml, ExtensionType.Xml);
             this.ContentTypeManager.CreateDefault(ContentType.Rels, ExtensionType.Rels);

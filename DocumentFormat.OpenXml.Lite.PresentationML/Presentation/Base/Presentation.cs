@@ -177,7 +177,6 @@ namespace DocumentFormat.OpenXml.Lite.PresentationML.Presentation.Base
 
         public byte[] Serialize()
         {
-            var Serializer = new XmlSerializer(GetType());
             using (var memory = new MemoryStream())
             {
                 using (var sw = new StreamWriter(memory, Encoding.UTF8))
