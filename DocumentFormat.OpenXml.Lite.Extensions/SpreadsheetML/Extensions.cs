@@ -17,8 +17,8 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             int n = 1;
             while (dir.ExistsFile("xl/theme/theme" + n + ".xml")) n++;
             Core.DocumentFS.File f = dir.GetDirectory("xl/theme").CreateFile("theme" + n + ".xml", theme);
-            Core.ContentType.ContentTypeManager cnt = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
-            cnt.CreateOverride(Core.ContentType.ContentType.Theme, f);
+            Core.ContentType.ContentTypeManager ctManager = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
+            ctManager.CreateOverride(Core.ContentType.ContentType.Theme, f);
             if (!dir.ExistsDirectory("xl/_rels")) dir.CreateDirectory("xl/_rels");
             if (!dir.ExistsFile("xl/_rels/workbook.xml.rels")) dir.CreateFile("xl/_rels/workbook.xml.rels", new Core.Relationship.RelationshipManager());
             Core.Relationship.RelationshipManager rel = dir.GetFile("xl/_rels/workbook.xml.rels").Object as Core.Relationship.RelationshipManager;

@@ -22,8 +22,8 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             int n = 1;
             while (dir.ExistsFile("word/theme/theme" + n + ".xml")) n++;
             Core.DocumentFS.File f = dir.GetDirectory("word/theme").CreateFile("theme" + n + ".xml", theme);
-            Core.ContentType.ContentTypeManager cnt = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
-            cnt.CreateOverride(Core.ContentType.ContentType.Theme, f);
+            Core.ContentType.ContentTypeManager ctManager = dir.GetFile("[Content_Types].xml").Object as Core.ContentType.ContentTypeManager;
+            ctManager.CreateOverride(Core.ContentType.ContentType.Theme, f);
             if (!dir.ExistsDirectory("word/_rels")) dir.CreateDirectory("word/_rels");
             if (!dir.ExistsFile("word/_rels/document.xml.rels")) dir.CreateFile("word/_rels/document.xml.rels", new Core.Relationship.RelationshipManager());
             Core.Relationship.RelationshipManager rel = dir.GetFile("word/_rels/document.xml.rels").Object as Core.Relationship.RelationshipManager;

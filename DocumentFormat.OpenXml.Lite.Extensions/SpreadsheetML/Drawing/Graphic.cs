@@ -51,10 +51,10 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Drawing
             while (reader.NodeType == XmlNodeType.Whitespace) reader.Read();
 
             var assembly = System.Reflection.Assembly.Load("DocumentFormat.OpenXml.Lite.DrawingML");
-            var typ = assembly.GetTypes().FirstOrDefault(t => (t.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0) ? (t.GetCustomAttributes(typeof(XmlRootAttribute), false)[0] as XmlRootAttribute).ElementName == reader.LocalName : false);
-            if (typ != null)
+            var elementType = assembly.GetTypes().FirstOrDefault(t => (t.GetCustomAttributes(typeof(XmlRootAttribute), false).Length > 0) ? (t.GetCustomAttributes(typeof(XmlRootAttribute), false)[0] as XmlRootAttribute).ElementName == reader.LocalName : false);
+            if (elementType != null)
             {
-                this.DrawingElement =  assembly.CreateInstance(typ.ToString());
+                this.DrawingElement =  assembly.CreateInstance(elementType.ToString());
                 (this.DrawingElement as Xml.XmlSerializable).ReadXml(reader);
             }
         }
