@@ -25,15 +25,4 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             return string.Empty;
         }
     }
-
-    public class XmlNamespaces
-    {
-        public const string WordProcessingML = Constants.Main;
-    }
-
-    public class Schemas
-    {
-        public const string W = Constants.Main;
-        public const string WPDWordprocessingDrawing = Constants.WordprocessingDrawing;
-    }
 }

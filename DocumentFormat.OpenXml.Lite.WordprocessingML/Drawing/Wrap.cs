@@ -10,7 +10,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// ECMA-376 5.1.2.1.33  Text Tight Wrapping. This element 
     /// specifies that a DrawingML object shall be inline with text.
     /// </summary>
-    [XmlRoot("wrapTight", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("wrapTight", Namespace = Constants.WordprocessingDrawing)]
     public class WrapTight : XmlSerializable, IWrapType
     {
         /// <summary>
@@ -37,7 +37,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
         /// Text Wrapping Polygon. Optional
         /// </summary>
         [Optional]
-        [XmlElement("wrapPolygon", Namespace = Schemas.WPDWordprocessingDrawing)]
+        [XmlElement("wrapPolygon", Namespace = Constants.WordprocessingDrawing)]
         public WrapPolygon WrapPolygon { get; set; }
     }
 
@@ -45,7 +45,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// ECMA-376 5.1.2.1.34	 Text Behind Wrapping. This element 
     /// specifies that a DrawingML object shall be inline with text.
     /// </summary>
-    [XmlRoot("wrapThrough", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("wrapThrough", Namespace = Constants.WordprocessingDrawing)]
     public class WrapThrough : XmlSerializable, IWrapType
     {
         /// <summary>
@@ -72,7 +72,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
         /// Text Wrapping Polygon. Optional
         /// </summary>
         [Optional]
-        [XmlElement("wrapPolygon", Namespace = Schemas.WPDWordprocessingDrawing)]
+        [XmlElement("wrapPolygon", Namespace = Constants.WordprocessingDrawing)]
         public WrapPolygon WrapPolygon { get; set; }
     }
 
@@ -82,7 +82,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// only between the topmost and bottommost points specified by 
     /// the text extents vertically within the WordprocessingML document.
     /// </summary>
-    [XmlRoot("wrapTopAndBottom", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("wrapTopAndBottom", Namespace = Constants.WordprocessingDrawing)]
     public class WrapTopAndBottom : XmlSerializable, IWrapType
     {
         /// <summary>
@@ -103,7 +103,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
         /// Extent Of Text Wrapping Surrounding DrawingML Object.Optional
         /// </summary>
         [Optional]
-        [XmlElement("effectExtent", Namespace = Schemas.WPDWordprocessingDrawing)]
+        [XmlElement("effectExtent", Namespace = Constants.WordprocessingDrawing)]
         public EffectExtent EffectExtent { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// <summary>
     /// ECMA-376 Wrapping Polygon
     /// </summary>
-    [XmlRoot("wrapPolygon", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("wrapPolygon", Namespace = Constants.WordprocessingDrawing)]
     public class WrapPolygon : XmlSerializable
     {
         /// <summary>
@@ -27,13 +27,13 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
         /// <summary>
         /// Wrapping Polygon Start
         /// </summary>
-        [XmlElement("start", Namespace = Schemas.WPDWordprocessingDrawing)]
+        [XmlElement("start", Namespace = Constants.WordprocessingDrawing)]
         public Point2D Start { get; set; }
 
         /// <summary>
         /// Wrapping Polygon Line End Positions
         /// </summary>
-        [XmlElement("lineTo", Namespace = Schemas.WPDWordprocessingDrawing)]
+        [XmlElement("lineTo", Namespace = Constants.WordprocessingDrawing)]
         public XmlList<Point2D> LineTo { get; set; }
 
         public WrapPolygon()
@@ -45,7 +45,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// <summary>
     /// A point of a wrapping polygon
     /// </summary>
-    [XmlRoot("lineTo", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("lineTo", Namespace = Constants.WordprocessingDrawing)]
     public class Point2D : XmlSerializable
     {
         [XmlAttribute("x", Form = XmlSchemaForm.Qualified)]
@@ -58,7 +58,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Drawing
     /// <summary>
     /// ECMA-376 Object Extents Including Effects
     /// </summary>
-    [XmlRoot("effectExtent", Namespace = Schemas.WPDWordprocessingDrawing)]
+    [XmlRoot("effectExtent", Namespace = Constants.WordprocessingDrawing)]
     public class EffectExtent : XmlSerializable
     {
         [XmlAttribute("l", Form = XmlSchemaForm.Qualified)]

@@ -6,7 +6,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.SharedValues
 {
     public class NullableValue<T> : XmlSerializable
     {
-        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Schemas.W)]
+        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Constants.Main)]
         [Optional]
         public T Value { get; set; }
 

@@ -6,7 +6,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.SharedValues
 {
     public class RequiredValue<T> : XmlSerializable
     {
-        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Schemas.W)]
+        [XmlAttribute("val", Form = XmlSchemaForm.Qualified, Namespace = Constants.Main)]
         public T Value { get; set; }
 
         public RequiredValue()

@@ -7,11 +7,11 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("bidiVisual", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("bidiVisual", Namespace = Constants.Main)]
     public class BidiVisual : XmlSerializable, ITablePropElement, ICopyable
     {
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public ST_OnOff? Value { get; set; }

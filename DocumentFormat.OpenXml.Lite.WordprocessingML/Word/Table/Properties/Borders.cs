@@ -11,38 +11,38 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
     /// <summary>
     /// Table Border
     /// </summary>
-    [XmlRoot("tblBorders", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblBorders", Namespace = Constants.Main)]
     public class Borders : DocumentFormat.OpenXml.Lite.Xml.XmlSerializable, ITablePropElement, ICopyable
     {
         /// <summary>
         /// Top Table Border
         /// </summary>
-        [XmlElement("top", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("top", Namespace = Constants.Main)]
         public BorderDefinition Top { get; set; }
         /// <summary>
         /// Left Table Border
         /// </summary>
-        [XmlElement("left", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("left", Namespace = Constants.Main)]
         public BorderDefinition Left { get; set; }
         /// <summary>
         /// Bottom Table Border
         /// </summary>
-        [XmlElement("bottom", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("bottom", Namespace = Constants.Main)]
         public BorderDefinition Bottom { get; set; }
         /// <summary>
         /// Right - Table Border
         /// </summary>
-        [XmlElement("right", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("right", Namespace = Constants.Main)]
         public BorderDefinition Right { get; set; }
         /// <summary>
         /// Table Interior Horizontal Border
         /// </summary>
-        [XmlElement("insideH", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("insideH", Namespace = Constants.Main)]
         public BorderDefinition InsideHorizontalEdges { get; set; }
         /// <summary>
         /// Table Interior Vertical Border
         /// </summary>
-        [XmlElement("insideV", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("insideV", Namespace = Constants.Main)]
         public BorderDefinition InsideVerticalEdges { get; set; }
         public Borders()
         {
@@ -69,7 +69,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         [XmlIgnore]
         private string themeColorShade;
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_Border Value { get; set; }
         /// <summary>
@@ -77,7 +77,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("color",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string Color
         {
@@ -100,7 +100,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("themeColor",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_ThemeColor? ThemeColor { get; set; }
         /// <summary>
@@ -108,7 +108,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("themeTint",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string ThemeColorTint
         {
@@ -131,7 +131,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("themeShade",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string ThemeColorShade
         {
@@ -155,7 +155,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// (Eighths of a Point)
         /// </summary>
         [XmlAttribute("sz",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public uint? Width { get; set; }
@@ -163,7 +163,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// (Border Spacing Measurement)
         /// </summary>
         [XmlAttribute("space",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public uint? Space { get; set; }
@@ -172,7 +172,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("shadow",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_OnOff? Shadow { get; set; }
         /// <summary>
@@ -180,7 +180,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("frame",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_OnOff? Frame { get; set; }
         public BorderDefinition()

@@ -6,16 +6,16 @@ using System.Xml.Serialization;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblCellMar", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblCellMar", Namespace = Constants.Main)]
     internal class CellMargin : XmlSerializable , ITablePropElement, ICopyable
     {
-        [XmlElement("top", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("top", Namespace = Constants.Main)]
         public MarginDefinition Top { get; set; }
-        [XmlElement("left", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("left", Namespace = Constants.Main)]
         public MarginDefinition Left { get; set; }
-        [XmlElement("bottom", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("bottom", Namespace = Constants.Main)]
         public MarginDefinition Bottom { get; set; }
-        [XmlElement("right", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("right", Namespace = Constants.Main)]
         public MarginDefinition Right { get; set; }
         public CellMargin()
         {}
@@ -38,7 +38,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("w",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public Int32? Width { get; set; }
         /// <summary>
@@ -46,7 +46,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
         /// </summary>
         [Optional]
         [XmlAttribute("type",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_TblWidth? Type { get; set; }
         public MarginDefinition()

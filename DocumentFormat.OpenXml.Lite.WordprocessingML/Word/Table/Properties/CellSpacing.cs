@@ -8,16 +8,16 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblCellSpacing", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblCellSpacing", Namespace = Constants.Main)]
     public class CellSpacing : XmlSerializable, ITablePropElement, ICopyable
     {
         [XmlAttribute("w",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public Int32? Width { get; set; }
         [XmlAttribute("type",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public ST_TblWidth? Type { get; set; }

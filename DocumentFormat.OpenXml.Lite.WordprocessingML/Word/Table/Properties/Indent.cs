@@ -8,16 +8,16 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblInd", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblInd", Namespace = Constants.Main)]
     public class Indent : XmlSerializable, ITablePropElement, ICopyable
     {
         [XmlAttribute("w",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public Int32? Width { get; set; }
         [XmlAttribute("type",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public ST_TblWidth? Type { get; set; }

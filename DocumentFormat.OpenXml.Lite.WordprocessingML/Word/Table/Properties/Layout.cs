@@ -7,11 +7,11 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblLayout", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblLayout", Namespace = Constants.Main)]
     public class Layout : XmlSerializable , ITablePropElement, ICopyable
     {
         [XmlAttribute("type",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public ST_TblLayoutType? Type { get; set; }

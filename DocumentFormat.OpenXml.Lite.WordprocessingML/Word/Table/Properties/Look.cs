@@ -7,13 +7,13 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblLook", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblLook", Namespace = Constants.Main)]
     public class Look : XmlSerializable, ITablePropElement, ICopyable
     {
         /// <summary>
         /// (Conditional Table Behaviors)
         /// </summary>
-        [XmlAttribute("val", Namespace = XmlNamespaces.WordProcessingML, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("val", Namespace = Constants.Main, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string Value
         {
             get

@@ -8,11 +8,11 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
     /// <summary>
     /// (Number of Columns per Row in a Table Band)
     /// </summary>
-    [XmlRoot("tblStyleColBandSize", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblStyleColBandSize", Namespace = Constants.Main)]
     public class NumberOfColumns : XmlSerializable, ITablePropElement, ICopyable
     {
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Value { get; set; }
         public NumberOfColumns()

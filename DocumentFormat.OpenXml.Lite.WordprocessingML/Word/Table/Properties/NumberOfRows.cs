@@ -8,11 +8,11 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
     /// <summary>
     /// (Number of Rows per Table Band)
     /// </summary>
-    [XmlRoot("tblStyleRowBandSize", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblStyleRowBandSize", Namespace = Constants.Main)]
     public class NumberOfRows : XmlSerializable, ITablePropElement, ICopyable
     {
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Value { get; set; }
         public NumberOfRows()

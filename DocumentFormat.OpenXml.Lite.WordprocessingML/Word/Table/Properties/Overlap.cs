@@ -6,11 +6,11 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblOverlap", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblOverlap", Namespace = Constants.Main)]
     public class Overlap : XmlSerializable , ITablePropElement, ICopyable
     {
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public ST_TblOverlap Value { get; set; }
         public Overlap()

@@ -9,28 +9,28 @@ using DocumentFormat.OpenXml.Lite.Helper;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblPrChange", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblPrChange", Namespace = Constants.Main)]
     public class PropertyChange : XmlSerializable , ITablePropElement, ICopyable
     {
         /// <summary>
         /// (Tracked Change Identifier)
         /// </summary>
         [XmlAttribute("id",
-          Namespace = XmlNamespaces.WordProcessingML,
+          Namespace = Constants.Main,
           Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Id { get; set; }
         [XmlAttribute("author",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public String Author { get; set; }
         [XmlAttribute("date",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public DateTime Date { get; set; }
         /// <summary>
         /// (Revision Information About Table Properties)
         /// </summary>
-        [XmlElement("tblPr", Namespace = XmlNamespaces.WordProcessingML)]
+        [XmlElement("tblPr", Namespace = Constants.Main)]
         public XmlList<ITablePropElement> Properties { get; set; }
         public PropertyChange()
         {

@@ -7,11 +7,11 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table.Properties
 {
-    [XmlRoot("tblStyle", Namespace = XmlNamespaces.WordProcessingML)]
+    [XmlRoot("tblStyle", Namespace = Constants.Main)]
     public class Style : XmlSerializable , ITablePropElement, ICopyable
     {
         [XmlAttribute("val",
-            Namespace = XmlNamespaces.WordProcessingML,
+            Namespace = Constants.Main,
             Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public String Value { get; set; }
         public Style()
