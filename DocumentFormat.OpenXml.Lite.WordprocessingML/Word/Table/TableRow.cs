@@ -67,7 +67,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         public TableRow()
         {
             Cells = new XmlList<TableCell>();
-            Cells.Changing += Rows_Changing;
+            Cells.Changing += Cells_Changing;
         }
 
         public TableRow(int columns) 
@@ -75,7 +75,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         {
             for (var i = 0; i < columns; i++)
             {
-                AddRow().AddParagraph();
+                AddCell().AddParagraph();
             }
         }
 
@@ -83,7 +83,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
         /// Add new cell
         /// </summary>
         /// <returns></returns>
-        public TableCell AddRow()
+        public TableCell AddCell()
         {
             var cell = new TableCell();
             cell.DocumentId = DocumentId;
@@ -118,7 +118,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.Table
             return false;
         }
 
-        private void Rows_Changing(object sender, ListEventArgs<TableCell> args)
+        private void Cells_Changing(object sender, ListEventArgs<TableCell> args)
         {
             if (args.Type == Shared.ListEventType.Remove) return;
 
