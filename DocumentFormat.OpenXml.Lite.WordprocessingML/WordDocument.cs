@@ -181,13 +181,13 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             var docXML = wordFolder.CreateFile("document.xml", this.Document);
 
             var rel = new RelationshipManager();
-            var relXML = relFolder.CreateFile(".rels", rel);
+            relFolder.CreateFile(".rels", rel);
 
             rel.CreateRelationship(RelationshipURI.OfficeDocument, docXML);
             this.RelationshipManagers.Add(rel);
 
             this.ContentTypeManager = new ContentTypeManager();
-            var ctXML = sandbox.CreateFile("[Content_Types].xml", this.ContentTypeManager);
+            sandbox.CreateFile("[Content_Types].xml", this.ContentTypeManager);
 
 
             this.ContentTypeManager.CreateDefault(ContentType.Rels, ExtensionType.Rels);
@@ -327,7 +327,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 sandbox.CreateDirectory("word/charts");
             }
 
-            var chartXML = sandbox.CreateFile("word/charts/chart" + (charts = charts + 1) + ".xml", chart);
+            var chartXML = sandbox.CreateFile("word/charts/chart" + (++charts) + ".xml", chart);
 
             this.ContentTypeManager.CreateOverride(ContentType.Chart, chartXML);
 
@@ -356,7 +356,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
                 sandbox.CreateDirectory("word/media");
             }
 
-            var imageXML = sandbox.CreateFile("word/media/image" + (images = images + 1) + "." + image.Type.GetDescription(), image);
+            var imageXML = sandbox.CreateFile("word/media/image" + (++images) + "." + image.Type.GetDescription(), image);
 
             var file = sandbox.GetDirectory("word").GetFiles().FirstOrDefault(f => f.Object == obj);
             var fileName = file.Name;
@@ -396,7 +396,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML
             var dMan = new RelationshipManager();
             this.RelationshipManagers.Add(dMan);
             var relFolder = dir.CreateDirectory("_rels");
-            var relXML = relFolder.CreateFile(fileName, dMan);
+            relFolder.CreateFile(fileName, dMan);
         }
 
         #endregion

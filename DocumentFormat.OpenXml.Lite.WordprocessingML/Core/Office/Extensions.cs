@@ -55,14 +55,14 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office
             try
             {
                 var id = DocumentFS.DocumentFS.CreateSandbox();
-                var package = new WordprocessingML.WordDocument(id, DocumentType.Word) as DocumentBase;
+                var package = new WordprocessingML.WordDocument(id, DocumentType.Word);
                 package.CreateDefault();
 
                 manager.AddDocument(id, package);
 
                 if (manager.OpenDocument(stream, package))
                 { 
-                    return (package as WordprocessingML.WordDocument).Document;
+                    return package.Document;
                 }
 
                 return null;
