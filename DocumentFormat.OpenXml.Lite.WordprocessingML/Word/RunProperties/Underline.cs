@@ -60,7 +60,7 @@ namespace DocumentFormat.OpenXml.Lite.WordprocessingML.Word.RunProperties
             }
             set
             {
-                if (value == null || ((value.Length == 6 || value == "auto") ? (value.Length != 6 || Helpers.ParseHexadecimalValue(value)) : false) == false)
+                if (value == null || (value.Length != 6 && value != "auto") || (value.Length == 6 && !Helpers.ParseHexadecimalValue(value)))
                 {
                     throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 6!");
                 }
