@@ -112,21 +112,21 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             else if (file.StartsWith(@"xl\charts\chart") || file.StartsWith("xl/charts/chart"))
             {
                 charts++;
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
-                if (DMLHelperType != null)
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                if (helperType != null)
                 {
-                    var DMLHelper = DMLHelperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
-                    DMLHelper.Invoke(null, new object[] { file, content, sandbox });
+                    var extractMethod = helperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
+                    extractMethod.Invoke(null, new object[] { file, content, sandbox });
                     return true;
                 }
             }
             else if (file.StartsWith(@"xl\theme\theme") || file.StartsWith("xl/theme/theme"))
             {
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
-                if (DMLHelperType != null)
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                if (helperType != null)
                 {
-                    var DMLHelper = DMLHelperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);
-                    DMLHelper.Invoke(null, new object[] { file, content, sandbox });
+                    var extractMethod = helperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);
+                    extractMethod.Invoke(null, new object[] { file, content, sandbox });
                     return true;
                 }
             }

@@ -72,14 +72,14 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Base
     {
       get
       {
-        SpreadsheetDocument Document = DocumentManager.Instance.FindDocument(this.DocumentId) as SpreadsheetDocument;
-        return this.Drawing == null ? null : Document.FindElementFor<SpreadsheetML.Drawing.WorksheetDrawing>(this, this.Drawing.RelationshipId);
+        SpreadsheetDocument document = DocumentManager.Instance.FindDocument(this.DocumentId) as SpreadsheetDocument;
+        return this.Drawing == null ? null : document.FindElementFor<SpreadsheetML.Drawing.WorksheetDrawing>(this, this.Drawing.RelationshipId);
       }
     }
     public SpreadsheetML.Drawing.WorksheetDrawing CreateDrawing()
     {
-      SpreadsheetDocument Document = DocumentManager.Instance.FindDocument(this.DocumentId) as SpreadsheetDocument;
-      SpreadsheetML.Drawing.WorksheetDrawing drawing = Document.CreateDrawingElement(this);
+      SpreadsheetDocument document = DocumentManager.Instance.FindDocument(this.DocumentId) as SpreadsheetDocument;
+      SpreadsheetML.Drawing.WorksheetDrawing drawing = document.CreateDrawingElement(this);
       this.Drawing = new WorksheetElements.Drawing() { RelationshipId = drawing.RelationshipId };
       Namespaces.Add("r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
       return drawing;

@@ -138,36 +138,36 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
       {
          get
          {
-            int num = 0;
+            int columnNumber = 0;
             if (this.Reference != null)
             {
-               char[] charArray = this.Reference.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9').ToCharArray();
-               for (int index = 0; index < charArray.Length; ++index)
+               char[] columnLetters = this.Reference.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9').ToCharArray();
+               for (int index = 0; index < columnLetters.Length; ++index)
                {
-                  num += (int)Math.Pow(26.0, (double)(charArray.Length - index - 1)) * (Array.IndexOf<char>(Cell.abc, charArray[index]) + 1);
+                  columnNumber += (int)Math.Pow(26.0, columnLetters.Length - index - 1) * (Array.IndexOf(Cell.abc, columnLetters[index]) + 1);
                }
             }
-            return num;
+            return columnNumber;
          }
          set
          {
-            int num1 = value - 1;
-            string str = string.Empty;
+            int remaining = value - 1;
+            string columnName = string.Empty;
             while (true)
             {
-               int index = num1 % 26;
-               str = Cell.abc[index].ToString() + str;
-               int num2 = (num1 - index) / 26;
-               if (num2 >= 1)
+               int letterIndex = remaining % 26;
+               columnName = Cell.abc[letterIndex].ToString() + columnName;
+               int quotient = (remaining - letterIndex) / 26;
+               if (quotient >= 1)
                {
-                  num1 = num2 - 1;
+                  remaining = quotient - 1;
                }
                else
                {
                   break;
                }
             }
-            this.Reference = str + this.Parent.Index.ToString();
+            this.Reference = columnName + this.Parent.Index.ToString();
          }
       }
 
@@ -202,23 +202,23 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
 
       public static string Resolve(int value)
       {
-         int num1 = value - 1;
-         string str = string.Empty;
+         int remaining = value - 1;
+         string columnName = string.Empty;
          while (true)
          {
-            int index = num1 % 26;
-            str = Cell.abc[index].ToString() + str;
-            int num2 = (num1 - index) / 26;
-            if (num2 >= 1)
+            int letterIndex = remaining % 26;
+            columnName = Cell.abc[letterIndex].ToString() + columnName;
+            int quotient = (remaining - letterIndex) / 26;
+            if (quotient >= 1)
             {
-               num1 = num2 - 1;
+               remaining = quotient - 1;
             }
             else
             {
                break;
             }
          }
-         return str;
+         return columnName;
       }
 
       public void Copy(object obj)

@@ -73,12 +73,12 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
 
         public Cell AddCell()
         {
-            Cell cellTemp = new Cell()
+            Cell cell = new Cell()
             {
                 Parent = this
             };
-            Cells.Add(cellTemp);
-            return cellTemp;
+            Cells.Add(cell);
+            return cell;
         }
         public Cell CreateCell(uint index)
         {
@@ -87,17 +87,17 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
             {
                 return existing;
             }
-            Cell cellTemp = new Cell()
+            Cell cell = new Cell()
             {
                 Parent = this
             };
-            cellTemp.Index = (int)index;
+            cell.Index = (int)index;
 
             // Add the cell to the collection.
-            Cells.Add(cellTemp);
+            Cells.Add(cell);
 
             // Sort if necessary.
-            if (cellTemp.Index != Cells.Count)
+            if (cell.Index != Cells.Count)
             {
                 Cells.Sort(delegate(Cell c1, Cell c2)
                 {
@@ -111,7 +111,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
                 });
             }
 
-            return cellTemp;
+            return cell;
         }
 
         [XmlIgnore]
@@ -119,19 +119,19 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         {
             get
             {
-                Cell cellTemp = Cells.FirstOrDefault(r => r.Index == i);
-                if (cellTemp != null)
-                    return cellTemp;
+                Cell cell = Cells.FirstOrDefault(r => r.Index == i);
+                if (cell != null)
+                    return cell;
                 else if (Cells.Count > i)
                     return Cells[i];
                 else throw new IndexOutOfRangeException();
             }
             set
             {
-                Cell cellTemp = Cells.FirstOrDefault(r => r.Index == i);
-                if (cellTemp != null)
+                Cell cell = Cells.FirstOrDefault(r => r.Index == i);
+                if (cell != null)
                 {
-                    cellTemp.Copy(value);
+                    cell.Copy(value);
                 }
                 else if (Cells.Count > i)
                 {

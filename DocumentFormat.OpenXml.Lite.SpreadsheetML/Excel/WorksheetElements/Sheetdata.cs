@@ -28,15 +28,15 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         }
         public Row AddRow()
         {
-            Row rowTemp = new Row();
-            Rows.Add(rowTemp);
-            return rowTemp;
+            Row row = new Row();
+            Rows.Add(row);
+            return row;
         }
         public Row CreateRow(uint index)
         {
-            Row rowTemp = new Row();
-            rowTemp.Index = index;
-            Rows.Add(rowTemp);
+            Row row = new Row();
+            row.Index = index;
+            Rows.Add(row);
             Row[] order = Rows.ToArray();
             Rows.Sort(delegate(Row r1, Row r2)
             {
@@ -48,16 +48,16 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
                 else
                     return 1;
             });
-            return rowTemp;
+            return row;
         }
         public Cell CreateCell(uint rowIndex, uint columnIndex)
         {
-            Row rowTemp = Rows.FirstOrDefault(r => r.Index == rowIndex);
-            if (rowTemp == null)
+            Row row = Rows.FirstOrDefault(r => r.Index == rowIndex);
+            if (row == null)
             {
-                rowTemp = CreateRow(rowIndex);
+                row = CreateRow(rowIndex);
             }
-            return rowTemp.CreateCell(columnIndex);
+            return row.CreateCell(columnIndex);
         }
 
         [XmlIgnore]
@@ -65,19 +65,19 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         {
             get
             {
-                Row rowTemp = Rows.FirstOrDefault(r => r.Index == (uint)i);
-                if (rowTemp != null)
-                    return rowTemp;
+                Row row = Rows.FirstOrDefault(r => r.Index == (uint)i);
+                if (row != null)
+                    return row;
                 else if (Rows.Count > i)
                     return Rows[i];
                 else throw new IndexOutOfRangeException();
             }
             set
             {
-                Row rowTemp = Rows.FirstOrDefault(r => r.Index == (uint)i);
-                if (rowTemp != null)
+                Row row = Rows.FirstOrDefault(r => r.Index == (uint)i);
+                if (row != null)
                 {
-                    rowTemp.Copy(value);
+                    row.Copy(value);
                 }
                 else if (Rows.Count > i)
                 {
