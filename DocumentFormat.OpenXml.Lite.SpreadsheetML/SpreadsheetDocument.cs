@@ -224,13 +224,13 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             Core.DocumentFS.File workbook = xl.CreateFile("workbook.xml", Workbook);
 
             RelationshipManager relWorkbook = new RelationshipManager();
-            Core.DocumentFS.File rw = rels.CreateFile(".rels", relWorkbook);
+            rels.CreateFile(".rels", relWorkbook);
             relWorkbook.CreateRelationship(RelationshipURI.OfficeDocument, workbook);
 
             this.RelationshipManagers.Add(relWorkbook);
 
             this.ContentTypeManager = new ContentTypeManager();
-            Core.DocumentFS.File contentTypes = sandbox.CreateFile("[Content_Types].xml", ContentTypeManager);
+            sandbox.CreateFile("[Content_Types].xml", ContentTypeManager);
 
             ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Xml, ExtensionType.Xml);
             ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Rels, ExtensionType.Rels);
@@ -466,7 +466,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             this.RelationshipManagers.Add(relManager);
 
             Directory relDir = dir.CreateDirectory("_rels");
-            Core.DocumentFS.File relFile = relDir.CreateFile(fileName, relManager);
+            relDir.CreateFile(fileName, relManager);
         }
     }
 }

@@ -118,7 +118,6 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Base
     }
     public byte[] Serialize()
     {
-      XmlSerializer _serializer = new XmlSerializer(this.GetType());
       using (MemoryStream _memoryStream = new MemoryStream())
       {
         using (StreamWriter sw = new StreamWriter(_memoryStream, Encoding.UTF8))
