@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("xf", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("xf", Namespace = Constants.ExcelMain)]
     public class FormattingElement
         : XmlSerializable
     {
@@ -156,7 +156,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
             set { applyProtection = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("alignment", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("alignment", Namespace = Constants.ExcelMain)]
         [OptionalAttribute]
         public Alignment Alignment
         {
@@ -165,14 +165,14 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
         }
 
         [OptionalAttribute]
-        [System.Xml.Serialization.XmlElement("protection", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("protection", Namespace = Constants.ExcelMain)]
         public Protection Protection
         {
             get { return protection; }
             set { protection = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("extLst", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("extLst", Namespace = Constants.ExcelMain)]
         [OptionalAttribute]
         public ExtensionList ExtensionList
         {

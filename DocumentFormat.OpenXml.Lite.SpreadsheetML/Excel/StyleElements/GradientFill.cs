@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("gradientFill", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("gradientFill", Namespace = Constants.ExcelMain)]
     public class GradientFill
         : XmlSerializable
     {
@@ -77,7 +77,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
         }
 
         [OptionalAttribute]
-        [System.Xml.Serialization.XmlElement("stop", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("stop", Namespace = Constants.ExcelMain)]
         public XmlList<Stop> Stops
         {
             get { return stops; }

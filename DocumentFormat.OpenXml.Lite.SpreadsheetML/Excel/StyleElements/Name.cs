@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("name", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("name", Namespace = Constants.ExcelMain)]
     public class Name
         : XmlSerializable, ICopyable
     {

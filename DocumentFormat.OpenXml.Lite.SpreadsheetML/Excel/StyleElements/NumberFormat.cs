@@ -3,7 +3,7 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("numFmt", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("numFmt", Namespace = Constants.ExcelMain)]
     public class NumberFormat
         : XmlSerializable
     {

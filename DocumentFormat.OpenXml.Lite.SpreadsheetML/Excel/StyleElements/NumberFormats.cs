@@ -3,7 +3,7 @@ using DocumentFormat.OpenXml.Lite.Xml;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("numFmts", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("numFmts", Namespace = Constants.ExcelMain)]
     public class NumberFormats
         : XmlSerializable
     {
@@ -35,7 +35,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
         /// <summary>
         /// Collection of NumberFormat objects
         /// </summary>
-        [System.Xml.Serialization.XmlElement("numFmt", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("numFmt", Namespace = Constants.ExcelMain)]
         [OptionalAttribute]
         public XmlList<NumberFormat> Formats
         {

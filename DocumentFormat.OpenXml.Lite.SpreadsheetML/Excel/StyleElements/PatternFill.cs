@@ -5,7 +5,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("patternFill", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("patternFill", Namespace = Constants.ExcelMain)]
     public class PatternFill
         : XmlSerializable
     {
@@ -31,7 +31,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
             set { patternType = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("fgColor", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("fgColor", Namespace = Constants.ExcelMain)]
         [OptionalAttribute]
         public Color ForegroundColor
         {
@@ -39,7 +39,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
             set { foregroundColor = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("bgColor", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("bgColor", Namespace = Constants.ExcelMain)]
         [OptionalAttribute]
         public Color BackgroundColor
         {

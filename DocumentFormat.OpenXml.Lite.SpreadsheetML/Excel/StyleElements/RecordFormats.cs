@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("cellStyleXfs", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("cellStyleXfs", Namespace = Constants.ExcelMain)]
     public class RecordFormats
         : XmlSerializable
     {
@@ -30,7 +30,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
             set { count = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("xf", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("xf", Namespace = Constants.ExcelMain)]
         public XmlList<FormattingElement> FormattingElements
         {
             get { return formattingElements; }

@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.RunProperties;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("stop", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("stop", Namespace = Constants.ExcelMain)]
     public class Stop
         : XmlSerializable
     {
@@ -29,7 +29,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
             set { position = value; }
         }
 
-        [System.Xml.Serialization.XmlElement("color", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("color", Namespace = Constants.ExcelMain)]
         public Color Color
         {
             get { return color; }

@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("tableStyle", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("tableStyle", Namespace = Constants.ExcelMain)]
     public class TableStyle
         : XmlSerializable
     {
@@ -57,7 +57,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
         }
 
         [OptionalAttribute]
-        [System.Xml.Serialization.XmlElement("tableStyleElement", Namespace = SerializableObject.SPREADSHEET_NS)]
+        [System.Xml.Serialization.XmlElement("tableStyleElement", Namespace = Constants.ExcelMain)]
         public XmlList<TableStyleElement> TableStyleElements
         {
             get { return tableStyleElements; }

@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.Types;
 
 namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.StyleElements
 {
-    [System.Xml.Serialization.XmlRoot("tableStyleElement", Namespace = SerializableObject.SPREADSHEET_NS)]
+    [System.Xml.Serialization.XmlRoot("tableStyleElement", Namespace = Constants.ExcelMain)]
     public class TableStyleElement
         : XmlSerializable
     {
