@@ -14,7 +14,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Excel.WorksheetElements
         [XmlAttribute("width", Form = System.Xml.Schema.XmlSchemaForm.Qualified), OptionalAttribute]
         public Double? Width { get; set; }
         [XmlAttribute("style", Form = System.Xml.Schema.XmlSchemaForm.Qualified), OptionalAttribute]
-        public UInt32? Height { get; set; }
+        public UInt32? Style { get; set; }
         [XmlAttribute("hidden", Form = System.Xml.Schema.XmlSchemaForm.Qualified), OptionalAttribute]
         public Boolean? Hidden { get; set; }
         [XmlAttribute("bestFit", Form = System.Xml.Schema.XmlSchemaForm.Qualified), OptionalAttribute]
