@@ -58,7 +58,6 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML.Drawing
 
 		public byte[] Serialize()
 		{
-			XmlSerializer serializer = new XmlSerializer(this.GetType());
 			using (MemoryStream ms = new MemoryStream())
 			using (StreamWriter sw = new StreamWriter(ms, System.Text.Encoding.UTF8))
 			{
