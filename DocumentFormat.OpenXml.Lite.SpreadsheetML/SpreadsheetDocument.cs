@@ -112,21 +112,21 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             else if (file.StartsWith(@"xl\charts\chart") || file.StartsWith("xl/charts/chart"))
             {
                 charts++;
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
-                if (DMLHelperType != null)
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                if (helperType != null)
                 {
-                    var DMLHelper = DMLHelperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
-                    DMLHelper.Invoke(null, new object[] { file, content, sandbox });
+                    var extractMethod = helperType.GetMethod("ExtractChart", BindingFlags.Public | BindingFlags.Static);
+                    extractMethod.Invoke(null, new object[] { file, content, sandbox });
                     return true;
                 }
             }
             else if (file.StartsWith(@"xl\theme\theme") || file.StartsWith("xl/theme/theme"))
             {
-                var DMLHelperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
-                if (DMLHelperType != null)
+                var helperType = Type.GetType("DocumentFormat.OpenXml.Lite.DrawingML.Helper, DocumentFormat.OpenXml.Lite.DrawingML");
+                if (helperType != null)
                 {
-                    var DMLHelper = DMLHelperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);
-                    DMLHelper.Invoke(null, new object[] { file, content, sandbox });
+                    var extractMethod = helperType.GetMethod("ExtractTheme", BindingFlags.Public | BindingFlags.Static);
+                    extractMethod.Invoke(null, new object[] { file, content, sandbox });
                     return true;
                 }
             }
@@ -224,13 +224,13 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             Core.DocumentFS.File workbook = xl.CreateFile("workbook.xml", Workbook);
 
             RelationshipManager relWorkbook = new RelationshipManager();
-            Core.DocumentFS.File rw = rels.CreateFile(".rels", relWorkbook);
+            rels.CreateFile(".rels", relWorkbook);
             relWorkbook.CreateRelationship(RelationshipURI.OfficeDocument, workbook);
 
             this.RelationshipManagers.Add(relWorkbook);
 
             this.ContentTypeManager = new ContentTypeManager();
-            Core.DocumentFS.File contentTypes = sandbox.CreateFile("[Content_Types].xml", ContentTypeManager);
+            sandbox.CreateFile("[Content_Types].xml", ContentTypeManager);
 
             ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Xml, ExtensionType.Xml);
             ContentTypeManager.CreateDefault(Core.ContentType.ContentType.Rels, ExtensionType.Rels);
@@ -466,7 +466,7 @@ namespace DocumentFormat.OpenXml.Lite.SpreadsheetML
             this.RelationshipManagers.Add(relManager);
 
             Directory relDir = dir.CreateDirectory("_rels");
-            Core.DocumentFS.File relFile = relDir.CreateFile(fileName, relManager);
+            relDir.CreateFile(fileName, relManager);
         }
     }
 }
