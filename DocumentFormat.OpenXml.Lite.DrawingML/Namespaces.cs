@@ -28,24 +28,3 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML
         public const string Namespace = Constants.Main;
     }
 }
-
-namespace DocumentFormat.OpenXml.Lite.Validation
-{
-    internal static class Placeholder
-    {
-    }
-}
-
-namespace DocumentFormat.OpenXml.Lite.DrawingML.Shared
-{
-    internal static class Placeholder
-    {
-    }
-}
-
-namespace DocumentFormat.OpenXml.Lite.DrawingML.Variables
-{
-    internal static class Placeholder
-    {
-    }
-}

@@ -2,11 +2,8 @@ using System;
 using System.Xml.Serialization;
 using DocumentFormat.OpenXml.Lite;
 using DocumentFormat.OpenXml.Lite.Xml;
-using DocumentFormat.OpenXml.Lite.Validation;
 using DocumentFormat.OpenXml.Lite.Shared;
-using DocumentFormat.OpenXml.Lite.DrawingML.Shared;
 using DocumentFormat.OpenXml.Lite.DrawingML.Base;
-using DocumentFormat.OpenXml.Lite.DrawingML.Variables;
 
 namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
 {
