@@ -22,7 +22,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// RGB percentile low fidelity color
     /// </summary>
     [XmlRoot("scrgbClr", Namespace = Constants.DrawingMLNamespace)]
-    public class RbgColorPercentageVariant : ColorModel, IColorElement
+    public class RgbColorPercentageVariant : ColorModel, IColorElement
     {
         [XmlAttribute("r", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public int Red { get; set; }
@@ -38,7 +38,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// RGB hex high fidelity color
     /// </summary>
     [XmlRoot("srgbClr", Namespace = Constants.DrawingMLNamespace)]
-    public class RbgColorHexVariant : ColorModel, IColorElement
+    public class RgbColorHexVariant : ColorModel, IColorElement
     {
         [XmlAttribute("val", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string Value { get; set; }

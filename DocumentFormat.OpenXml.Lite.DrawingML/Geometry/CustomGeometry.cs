@@ -22,7 +22,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry
 
 		[XmlElement(ElementName = "cxnLst", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]
 		[Optional]
-		public ConnectionSiteList ShpaeConnectionSites { get; set; }
+		public ConnectionSiteList ShapeConnectionSites { get; set; }
 
 		[Optional]
 		[XmlElement(ElementName = "rect", Namespace = @"http://schemas.openxmlformats.org/drawingml/2006/main")]

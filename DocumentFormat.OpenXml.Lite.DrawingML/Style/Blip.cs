@@ -10,7 +10,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     public class AlphaBiLevel : XmlSerializable, IBlipElement
     {
         [XmlAttribute("thresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public int Treshold { get; set; }
+        public int Threshold { get; set; }
     }
 
     [XmlRoot("alphaInv", Namespace=Constants.Main)]
@@ -57,7 +57,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     public class BiLevel : XmlSerializable, IBlipElement
     {
         [XmlAttribute("thresh", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
-        public int Treshold { get; set; }
+        public int Threshold { get; set; }
     }
 
     [XmlRoot("blur", Namespace=Constants.Main)]
@@ -73,7 +73,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
     }
 
     [XmlRoot("clrRepl", Namespace=Constants.Main)]
-    public class SolidColorReplacememnt : XmlSerializable, IBlipElement
+    public class SolidColorReplacement : XmlSerializable, IBlipElement
     {
         [XmlElement("", Namespace=Constants.Main)]
         public IColorElement ColorElement { get; set; }

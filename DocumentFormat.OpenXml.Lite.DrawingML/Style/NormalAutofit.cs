@@ -22,7 +22,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
         /// </summary>
         [XmlAttribute("lnSpcReduction", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
-        public int? LineSpacereduction
+        public int? LineSpaceReduction
         {
             get;
             set;

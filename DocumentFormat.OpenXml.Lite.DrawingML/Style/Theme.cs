@@ -39,7 +39,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
         /// </summary>
         [Optional]
         [XmlElement("objectDefaults", Namespace = Constants.DrawingMlNamespace)]
-        public ObjectDefaults Defauls
+        public ObjectDefaults Defaults
         {
             get;
             set;

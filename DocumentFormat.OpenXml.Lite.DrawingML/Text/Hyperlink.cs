@@ -81,7 +81,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// </summary>
         [XmlAttribute("highlightClick", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
-        public bool? HiglightClick
+        public bool? HighlightClick
         {
             get;
             set;

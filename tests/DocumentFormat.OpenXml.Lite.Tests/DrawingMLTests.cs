@@ -227,16 +227,16 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var colors = new ColorScheme { Name = "Test" };
             colors.Dark1 = new Color { ColorElement = new SystemColorModel { ColorValue = ST_SystemColorVal.WindowText, LastColor = "000000" } };
             colors.Light1 = new Color { ColorElement = new SystemColorModel { ColorValue = ST_SystemColorVal.Window, LastColor = "FFFFFF" } };
-            colors.Dark2 = new Color { ColorElement = new RbgColorHexVariant { Value = "1F497D" } };
-            colors.Light2 = new Color { ColorElement = new RbgColorHexVariant { Value = "EEECE1" } };
-            colors.Accent1 = new Color { ColorElement = new RbgColorHexVariant { Value = "4F81BD" } };
-            colors.Accent2 = new Color { ColorElement = new RbgColorHexVariant { Value = "C0504D" } };
-            colors.Accent3 = new Color { ColorElement = new RbgColorHexVariant { Value = "9BBB59" } };
-            colors.Accent4 = new Color { ColorElement = new RbgColorHexVariant { Value = "8064A2" } };
-            colors.Accent5 = new Color { ColorElement = new RbgColorHexVariant { Value = "4BACC6" } };
-            colors.Accent6 = new Color { ColorElement = new RbgColorHexVariant { Value = "F79646" } };
-            colors.Hyperlink = new Color { ColorElement = new RbgColorHexVariant { Value = "0000FF" } };
-            colors.FollowedHyperlink = new Color { ColorElement = new RbgColorHexVariant { Value = "800080" } };
+            colors.Dark2 = new Color { ColorElement = new RgbColorHexVariant { Value = "1F497D" } };
+            colors.Light2 = new Color { ColorElement = new RgbColorHexVariant { Value = "EEECE1" } };
+            colors.Accent1 = new Color { ColorElement = new RgbColorHexVariant { Value = "4F81BD" } };
+            colors.Accent2 = new Color { ColorElement = new RgbColorHexVariant { Value = "C0504D" } };
+            colors.Accent3 = new Color { ColorElement = new RgbColorHexVariant { Value = "9BBB59" } };
+            colors.Accent4 = new Color { ColorElement = new RgbColorHexVariant { Value = "8064A2" } };
+            colors.Accent5 = new Color { ColorElement = new RgbColorHexVariant { Value = "4BACC6" } };
+            colors.Accent6 = new Color { ColorElement = new RgbColorHexVariant { Value = "F79646" } };
+            colors.Hyperlink = new Color { ColorElement = new RgbColorHexVariant { Value = "0000FF" } };
+            colors.FollowedHyperlink = new Color { ColorElement = new RgbColorHexVariant { Value = "800080" } };
             var fonts = new FontScheme
             {
                 Name = "Test",
@@ -253,7 +253,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             blip.Elements.Add(new HSL { Hue = 5400000, Saturation = 50000, Luminance = -25000 });
             format.FillStyles.Add(new BlipFill { Blip = blip });
             format.LineStyles.Add(new Line { Width = 9525, LineFillProperty = new SolidFill { ColorElement = shaded } });
-            format.EffectStyles.Add(new EffectStyle { EffectProperty = new EffectList { OuterShadow = new OuterShadow { BlurRadius = 40000, ColorElement = new RbgColorHexVariant { Value = "000000" } }, Reflection = new Reflection { BlurRadius = 6350, StartOpacity = 52000, EndPosition = 35000, Direction = 5400000, VerticalRatio = -100000, Alignment = ST_RectAlignment.BottomLeft, RotateWithShape = false } } });
+            format.EffectStyles.Add(new EffectStyle { EffectProperty = new EffectList { OuterShadow = new OuterShadow { BlurRadius = 40000, ColorElement = new RgbColorHexVariant { Value = "000000" } }, Reflection = new Reflection { BlurRadius = 6350, StartOpacity = 52000, EndPosition = 35000, Direction = 5400000, VerticalRatio = -100000, Alignment = ST_RectAlignment.BottomLeft, RotateWithShape = false } } });
             format.BackgroundFillStyles.Add(new SolidFill { ColorElement = new SchemeColor { Value = ST_SchemeColorVal.PlaceholderColor } });
             var theme = new Theme { Name = "Test Theme", Elements = new ThemeElements { ColorScheme = colors, FontScheme = fonts, FormatScheme = format } };
 
@@ -262,7 +262,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
 
             Assert.Equal("Test Theme", back.Name);
             Assert.Equal(ST_SystemColorVal.WindowText, ((SystemColorModel)back.Elements.ColorScheme.Dark1.ColorElement).ColorValue);
-            Assert.Equal("800080", ((RbgColorHexVariant)back.Elements.ColorScheme.FollowedHyperlink.ColorElement).Value);
+            Assert.Equal("800080", ((RgbColorHexVariant)back.Elements.ColorScheme.FollowedHyperlink.ColorElement).Value);
             Assert.Equal("Liberation Sans", back.Elements.FontScheme.MajorFont.LatinFont.Typeface);
             Assert.Equal("020B0604020202020204", back.Elements.FontScheme.MajorFont.LatinFont.Panose);
             Assert.Equal("MS Mincho", back.Elements.FontScheme.MinorFont.Fonts.Single().Typeface);
@@ -292,7 +292,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
 
             var theme = Assert.IsType<Theme>(sandbox.GetFile("ppt/theme/theme1.xml").Object);
             Assert.Equal(ST_SystemColorVal.WindowText, ((SystemColorModel)theme.Elements.ColorScheme.Dark1.ColorElement).ColorValue);
-            Assert.Equal("4f81bd", ((RbgColorHexVariant)theme.Elements.ColorScheme.Accent1.ColorElement).Value);
+            Assert.Equal("4f81bd", ((RgbColorHexVariant)theme.Elements.ColorScheme.Accent1.ColorElement).Value);
             Assert.Equal("DejaVu Sans", theme.Elements.FontScheme.MinorFont.EastAsianFont.Typeface);
             FormatScheme format = theme.Elements.FormatScheme;
             Assert.Equal(3, format.FillStyles.Count);
@@ -311,7 +311,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             {
                 Transform = new Transform2d { Rotation = 5400000, Offset = new Offset { X = 100, Y = 200 }, Extents = new Extent { Width = 3000, Height = 4000 } },
                 Geometry = geometry,
-                Fill = new SolidFill { ColorElement = new RbgColorHexVariant { Value = "FF0000" } },
+                Fill = new SolidFill { ColorElement = new RgbColorHexVariant { Value = "FF0000" } },
                 Line = new Line { Width = 12700, LineFillProperty = new SolidFill { ColorElement = new SchemeColor { Value = ST_SchemeColorVal.Accent1 } }, LineDashProperty = new PresetDash { Value = ST_PresetLineDashVal.Dash } },
             };
             var first = new Paragraph { Properties = new ParagraphProperties { Alignment = ST_TextAlignType.Center } };
@@ -333,7 +333,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var readGeometry = (PresetGeometry)readShape.Geometry;
             Assert.Equal(ST_ShapeType.RoundRect, readGeometry.ShapeType);
             Assert.Equal("val 16667", readGeometry.AdjustValues.ShapeGuides.Single().ShapeGuideFormula);
-            Assert.Equal("FF0000", ((RbgColorHexVariant)((SolidFill)readShape.Fill).ColorElement).Value);
+            Assert.Equal("FF0000", ((RgbColorHexVariant)((SolidFill)readShape.Fill).ColorElement).Value);
             Assert.Equal(12700, readShape.Line.Width);
             Assert.Equal(ST_SchemeColorVal.Accent1, ((SchemeColor)((SolidFill)readShape.Line.LineFillProperty).ColorElement).Value);
             Assert.Equal(ST_PresetLineDashVal.Dash, ((PresetDash)readShape.Line.LineDashProperty).Value);
@@ -378,8 +378,8 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             var geometry = (CustomGeometry)shape.Geometry;
             var polar = (PolarAdjustHandle)geometry.AdjustHandleList.Handles.Single();
             Assert.Equal(("adj1", "50000", "adj2", "21599999", "t"), (polar.RadialAdjustmentGuide, polar.MaximalRadialAdjustment, polar.AngleAdjustmentGuide, polar.MaximalAngleAdjustment, polar.Position.YCoordinate));
-            Assert.Equal(new[] { "3cd4", "0" }, geometry.ShpaeConnectionSites.Sites.Select(c => c.Angle));
-            Assert.Equal(("r", "b"), (geometry.ShpaeConnectionSites.Sites[1].Position.XCoordinate, geometry.TextRectangle.Bottom));
+            Assert.Equal(new[] { "3cd4", "0" }, geometry.ShapeConnectionSites.Sites.Select(c => c.Angle));
+            Assert.Equal(("r", "b"), (geometry.ShapeConnectionSites.Sites[1].Position.XCoordinate, geometry.TextRectangle.Bottom));
             ShapePath path = geometry.ShapePaths.Paths.Single();
             Assert.Equal(20, path.Height);
             Assert.Equal(new[] { typeof(MovePathTo), typeof(DrawCubicBezierCurveTo), typeof(DrawArcTo), typeof(CloseShapePath) }, path.Elements.Select(e => e.GetType()));

@@ -59,7 +59,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
             {
                 Index = new RequiredValue<uint>(0),
                 Order = new RequiredValue<uint>(0),
-                ShapeProperties = new Props.ShapeProperties { Fill = new DocumentFormat.OpenXml.Lite.DrawingML.Visual.SolidFill { ColorElement = new DocumentFormat.OpenXml.Lite.DrawingML.Color.RbgColorHexVariant { Value = "4472C4" } } },
+                ShapeProperties = new Props.ShapeProperties { Fill = new DocumentFormat.OpenXml.Lite.DrawingML.Visual.SolidFill { ColorElement = new DocumentFormat.OpenXml.Lite.DrawingML.Color.RgbColorHexVariant { Value = "4472C4" } } },
                 Value = new Value { Val = new NumberReference { Formula = new SimpleText("Sheet1!$A$1:$A$3"), NumberCache = cache } }
             });
             var plot = new PlotArea { Layout = new Layout() };

@@ -31,7 +31,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Elements
 
         [Optional]
         [XmlElement("spPr", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
-        public ShapeProperties Shapeproperties { get; set; }
+        public ShapeProperties ShapeProperties { get; set; }
 
         [XmlElement("pictureOptions", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         [Optional]

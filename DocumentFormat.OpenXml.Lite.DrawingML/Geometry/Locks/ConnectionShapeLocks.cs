@@ -23,7 +23,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry.Locks
 
 		[XmlAttribute(AttributeName = "noChangeAspect", Form = XmlSchemaForm.Qualified)]
 		[Optional]
-		public bool? DisallowAspectRationChanging { get; set; }
+		public bool? DisallowAspectRatioChanging { get; set; }
 
 		[Optional]
 		[XmlAttribute(AttributeName = "noMove", Form = XmlSchemaForm.Qualified)]

@@ -23,7 +23,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry.Locks
 
 		[Optional]
 		[XmlAttribute(AttributeName = "noChangeAspect", Form = XmlSchemaForm.Qualified)]
-		public bool? DisallowAspectRationChanging { get; set; }
+		public bool? DisallowAspectRatioChanging { get; set; }
 
 		[XmlAttribute(AttributeName = "noMove", Form = XmlSchemaForm.Qualified)]
 		[Optional]

@@ -27,7 +27,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Geometry.Locks
 
 		[XmlAttribute(AttributeName = "noChangeAspect", Form = XmlSchemaForm.Qualified)]
 		[Optional]
-		public bool? DisallowAspectRationChanging { get; set; }
+		public bool? DisallowAspectRatioChanging { get; set; }
 
 		[XmlAttribute(AttributeName = "noMove", Form = XmlSchemaForm.Qualified)]
 		[Optional]
