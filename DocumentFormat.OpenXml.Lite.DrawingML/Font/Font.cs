@@ -12,14 +12,14 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Font
         public string Typeface { get; set; }
 
         [XmlIgnore]
-        private string color;
+        private string panose;
         [XmlAttribute("panose", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public string Panose
         {
             get
             {
-                return color;
+                return panose;
             }
             set
             {
@@ -27,7 +27,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Font
                 {
                     throw new ArgumentException("String: " + value + "is not a valid hexadecimal string or length is not 20!");
                 }
-                color = value;
+                panose = value;
             }
         }
         [XmlAttribute("pitchFamily", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]

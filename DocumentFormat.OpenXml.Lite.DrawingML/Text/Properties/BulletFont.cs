@@ -9,7 +9,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
     public class BulletFont : XmlSerializable, ITextBulletTypeface
     {
         [XmlIgnore]
-        public string color;
+        public string panose;
         #region Attributes
         [XmlAttribute("typeface", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
@@ -19,13 +19,13 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text.Properties
         [XmlAttribute("panose", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         public string Panose
         {
-            get => color;
+            get => panose;
             set
             {
                 if (value == null || value.Length != 20 || !Helpers.ParseHexadecimalValue(value))
                     throw new ArgumentException($"String: {value}is not a valid hexadecimal string or length is not 20!");
 
-                color = value;
+                panose = value;
             }
         }
 
