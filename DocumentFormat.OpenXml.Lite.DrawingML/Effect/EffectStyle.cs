@@ -23,6 +23,6 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Effect
 
         [Optional]
         [XmlElement("sp3d",Namespace = DrawingSchema.Namespace)]
-        public Shape3dProperties Shape3dPropperties { get; set;}
+        public Shape3dProperties Shape3dProperties { get; set;}
     }
 }

@@ -63,7 +63,7 @@ namespace DocumentFormat.OpenXml.Lite.Tests
                 cache.Points.Add(new ChartPoint { Index = (uint)i, Value = new SimpleText(values[i]) });
             }
 
-            return new StringReference { Formula = new SimpleText(formula), NumberCache = cache };
+            return new StringReference { Formula = new SimpleText(formula), StringCache = cache };
         }
 
         private static NumberReference Numbers(string formula, params string[] values)
@@ -84,12 +84,12 @@ namespace DocumentFormat.OpenXml.Lite.Tests
 
         private static string[] Categories(ICategoryElement element)
         {
-            return ((StringReference)element).NumberCache.Points.Select(p => p.Value.Value).ToArray();
+            return ((StringReference)element).StringCache.Points.Select(p => p.Value.Value).ToArray();
         }
 
         private static string SeriesName(Text text)
         {
-            return ((StringReference)text.Element).NumberCache.Points[0].Value.Value;
+            return ((StringReference)text.Element).StringCache.Points[0].Value.Value;
         }
 
         [Fact]

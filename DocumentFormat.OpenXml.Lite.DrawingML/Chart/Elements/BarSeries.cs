@@ -81,7 +81,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart.Elements
         public SimpleText Formula { get; set; }
         [Optional]
         [XmlElement("strCache", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
-        public StringLiteral NumberCache { get; set; }
+        public StringLiteral StringCache { get; set; }
         [Optional]
         [XmlElement("extLst", Namespace = "http://schemas.openxmlformats.org/drawingml/2006/chart")]
         public ExtensionList ExtensionList { get; set; }
