@@ -7,11 +7,8 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML
         public const string Chart = "http://schemas.openxmlformats.org/drawingml/2006/chart";
         public const string Picture = "http://schemas.openxmlformats.org/drawingml/2006/picture";
         public const string Relationship = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
-        public const string DrawingMLNamespace = Main;
         public const string DrawingMlNamespace = Main;
         public const string DrawingMLChartNamespace = Chart;
-        public const string OfficeDocumentRelationshipsNamespace = Relationship;
-        public const string OfficeRelationNamespace = Relationship;
 
         public static string GetDefaultPrefix(string ns)
         {

@@ -129,9 +129,9 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         public ChartSpace() : base()
         {
             Namespaces = new XmlSerializerNamespaces();
-            Namespaces.Add("a", Constants.DrawingMLNamespace);
+            Namespaces.Add("a", Constants.Main);
             Namespaces.Add("c", Constants.DrawingMLChartNamespace);
-            Namespaces.Add("r", Constants.OfficeDocumentRelationshipsNamespace);
+            Namespaces.Add("r", Constants.Relationship);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// </summary>
     public class ColorModel : XmlSerializable
     {
-        [XmlElement("", Namespace = Constants.DrawingMLNamespace)]
+        [XmlElement("", Namespace = Constants.Main)]
         [OptionalAttribute]
         public XmlList<IColorModelElement> ColorElements { get; set; }
 
@@ -21,7 +21,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// <summary>
     /// RGB percentile low fidelity color
     /// </summary>
-    [XmlRoot("scrgbClr", Namespace = Constants.DrawingMLNamespace)]
+    [XmlRoot("scrgbClr", Namespace = Constants.Main)]
     public class RgbColorPercentageVariant : ColorModel, IColorElement
     {
         [XmlAttribute("r", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
@@ -37,7 +37,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// <summary>
     /// RGB hex high fidelity color
     /// </summary>
-    [XmlRoot("srgbClr", Namespace = Constants.DrawingMLNamespace)]
+    [XmlRoot("srgbClr", Namespace = Constants.Main)]
     public class RgbColorHexVariant : ColorModel, IColorElement
     {
         [XmlAttribute("val", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
@@ -47,7 +47,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// <summary>
     /// HSL Color Model
     /// </summary>
-    [XmlRoot("hslClr", Namespace = Constants.DrawingMLNamespace)]
+    [XmlRoot("hslClr", Namespace = Constants.Main)]
     public class HslColorModel : ColorModel, IColorElement
     {
         [XmlAttribute("hue", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
@@ -63,7 +63,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Color
     /// <summary>
     /// System Color Model
     /// </summary>
-    [XmlRoot("sysClr", Namespace = Constants.DrawingMLNamespace)]
+    [XmlRoot("sysClr", Namespace = Constants.Main)]
     public class SystemColorModel : ColorModel, IColorElement
     {
         [XmlAttribute("val", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]

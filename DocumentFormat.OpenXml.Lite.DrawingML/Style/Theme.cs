@@ -69,7 +69,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
         {
             Namespaces = new XmlSerializerNamespaces();
             Namespaces.Add("a", Constants.DrawingMlNamespace);
-            Namespaces.Add("r", Constants.OfficeRelationNamespace);
+            Namespaces.Add("r", Constants.Relationship);
             CustomColors = new XmlList<CustomColor>();
             ExtraColorSchemes = new XmlList<ExtraColorScheme>();
         }

@@ -13,7 +13,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// <summary>
         /// Relationship Id
         /// </summary>
-        [XmlAttribute("id", Namespace = Constants.OfficeRelationNamespace, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("id", Namespace = Constants.Relationship, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public string RelationshipId
         {
