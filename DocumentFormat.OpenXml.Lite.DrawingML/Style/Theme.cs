@@ -39,7 +39,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
         /// </summary>
         [Optional]
         [XmlElement("objectDefaults", Namespace = Constants.DrawingMlNamespace)]
-        public ObjectDefaults Defauls
+        public ObjectDefaults Defaults
         {
             get;
             set;
@@ -69,7 +69,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
         {
             Namespaces = new XmlSerializerNamespaces();
             Namespaces.Add("a", Constants.DrawingMlNamespace);
-            Namespaces.Add("r", Constants.OfficeRelationNamespace);
+            Namespaces.Add("r", Constants.Relationship);
             CustomColors = new XmlList<CustomColor>();
             ExtraColorSchemes = new XmlList<ExtraColorScheme>();
         }

@@ -13,7 +13,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// <summary>
         /// Relationship Id
         /// </summary>
-        [XmlAttribute("id", Namespace = Constants.OfficeRelationNamespace, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [XmlAttribute("id", Namespace = Constants.Relationship, Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
         public string RelationshipId
         {
@@ -81,7 +81,7 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Text
         /// </summary>
         [XmlAttribute("highlightClick", Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
         [Optional]
-        public bool? HiglightClick
+        public bool? HighlightClick
         {
             get;
             set;
