@@ -101,7 +101,6 @@ namespace DocumentFormat.OpenXml.Lite.Core.Office {
             Namespaces.Add("vt", VT);
         }
         public byte[] Serialize() {
-            var ser = new XmlSerializer(GetType());
             using (var ms = new MemoryStream()) {
                 using (var sw = new StreamWriter(ms, Encoding.UTF8)) {
                     using (var xw = XmlWriter.Create(sw)) {
