@@ -140,7 +140,6 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Chart
         /// <returns>Underlying XML</returns>
         public byte[] Serialize()
         {
-            XmlSerializer serializer = new XmlSerializer(GetType());
             using (var stream = new MemoryStream())
             using (StreamWriter sw = new StreamWriter(stream, System.Text.Encoding.UTF8))
             {

@@ -90,7 +90,6 @@ namespace DocumentFormat.OpenXml.Lite.DrawingML.Style
 
         public byte[] Serialize()
         {
-            var serializer = new System.Xml.Serialization.XmlSerializer(GetType());
             using (var ms = new MemoryStream())
             using (var sw = new StreamWriter(ms, Encoding.UTF8))
             {
